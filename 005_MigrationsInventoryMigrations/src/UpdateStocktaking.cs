@@ -1,0 +1,1703 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+using DAL.Inventory.ApplicationContext;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using System;
+using System.Text;
+using Microsoft.EntityFrameworkCore;
+
+namespace Migrations.Inventory.Migrations
+{
+    /// <summary>
+    /// Binds this migration to InventoryContext, so EF Core applies it only to that context's
+    /// database, ordered by the timestamp in the Migration id.
+    /// </summary>
+    [DbContext(typeof(InventoryContext))]
+    [Migration("20201230084933_UpdateStocktaking")]
+    public class UpdateStocktaking : Migration
+    {
+        /// <summary>
+        /// Adds the stocktaking expiry column, then seeds two predefined settlement transaction
+        /// types in one raw SQL batch.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Nullable so the column can be added to a table that already has rows without a
+            // default value. The SQL "date" type stores no time of day, matching ExpireDate on
+            // StoreTransactionDetail.
+            migrationBuilder.AddColumn<DateTime>(
+                name: "ExpireDate",
+                schema: "Inv",
+                table: "StocktakingDetail",
+                type: "date",
+                nullable: true);
+
+            // The seed rows are plain SQL rather than InsertData because they must carry fixed
+            // TransactionTypeCode values. That key is an identity column, as configured further
+            // down in this target model.
+            var sqlBuilder = new StringBuilder();
+            // SQL Server rejects explicit values for an identity column unless IDENTITY_INSERT is
+            // ON for that table. Only one table per session can have it ON at a time.
+            sqlBuilder.AppendLine(@"SET IDENTITY_INSERT [Inv].[TransactionType] ON");
+            // Codes 6 and 7 are fixed keys. If either row already exists, this insert fails on the
+            // primary key and the migration stops. Audit_CreatedBy and Audit_CreationDate are the
+            // table columns of the owned Audit value. CreationDate is required in the model, so it
+            // is filled with the server time here.
+            sqlBuilder.AppendLine(@"INSERT INTO [Inv].[TransactionType] ([TransactionTypeCode], [Arabic_Name] ,[Name], [IndicatorType], [IsPredefined], [Audit_CreatedBy], [Audit_CreationDate], [ShownPrice], [Color])" +
+                " VALUES (6, N'تسوية بالاضافة', N'Add Settlement', 1, 1, 1, GETDATE(), 1, N'#195487')");
+            // IndicatorType is 1 on the adding settlement row and 2 on the deducting one. Any code
+            // that reads IndicatorType depends on those two values.
+            sqlBuilder.AppendLine(@"INSERT INTO [Inv].[TransactionType] ([TransactionTypeCode], [Arabic_Name] ,[Name], [IndicatorType], [IsPredefined], [Audit_CreatedBy], [Audit_CreationDate], [ShownPrice], [Color])" +
+                " VALUES (7, N'تسوية بالخصم', N'Issue Settlement', 2, 1, 1, GETDATE(), 1, N'#c74c5a')");
+            // Switched back OFF so that later inserts into TransactionType get generated codes
+            // again, and another table can enable IDENTITY_INSERT in the same session.
+            sqlBuilder.AppendLine(@"SET IDENTITY_INSERT [Inv].[TransactionType] OFF");
+            // EF Core's SQL Server provider splits a Sql() script into separate batches on GO
+            // lines, so GO is never sent to the server as a statement.
+            sqlBuilder.AppendLine("GO");
+
+            migrationBuilder.Sql(sqlBuilder.ToString());
+        }
+
+        /// <summary>
+        /// Reverses only the column addition.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "ExpireDate",
+                schema: "Inv",
+                table: "StocktakingDetail");
+        }
+
+        /// <summary>
+        /// This snapshot of the whole model as it stands after this migration lets EF Core compute
+        /// the difference when the next migration is added. It has to agree with the entity
+        /// configuration, or later migrations will contain spurious changes.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // Identity is the default key generation strategy. Every single-column int key below
+            // becomes an IDENTITY column unless it states otherwise.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "3.1.0")
+                .HasAnnotation("Relational:MaxIdentifierLength", 128)
+                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+            modelBuilder.Entity("DAL.Inventory.Entities.BillMaterial", b =>
+                {
+                    b.Property<int>("BillMaterialCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<DateTime>("Date")
+                        .HasColumnType("datetime");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.Property<int>("RecipeCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("SerialNo")
+                        .HasColumnType("int")
+                        .HasMaxLength(100);
+
+                    b.HasKey("BillMaterialCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.HasIndex("RecipeCode");
+
+                    b.ToTable("BillMaterial","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.BillMaterialItemContent", b =>
+                {
+                    b.Property<int>("BillMaterialItemContentCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("BillMaterialCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.HasKey("BillMaterialItemContentCode");
+
+                    b.HasIndex("BillMaterialCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("BillMaterialItemContent", "Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemCard", b =>
+                {
+                    b.Property<int?>("ItemCardCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<double?>("DemandLimit")
+                        .HasColumnType("float");
+
+                    b.Property<string>("DescriptionAr")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("DescriptionEn")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<double?>("ExpireAlarm")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("HaveExpireDate")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("ItemCardSerial")
+                        .HasColumnType("nvarchar(450)");
+
+                    b.Property<int>("ItemCategoryCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("ItemImage")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("ItemTypeCode")
+                        .HasColumnType("int");
+
+                    b.Property<double?>("MaximumUnit")
+                        .HasColumnType("float");
+
+                    b.Property<double?>("MinimumUnit")
+                        .HasColumnType("float");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int>("NatureItemCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("Overdraft")
+                        .HasColumnType("bit");
+
+                    b.Property<double?>("OverdraftQuantity")
+                        .HasColumnType("float");
+
+                    b.Property<double?>("SlackPeriod")
+                        .HasColumnType("float");
+
+                    b.HasKey("ItemCardCode");
+
+                    // The filter makes the index unique only among non-null serials, so any number
+                    // of items may have no serial.
+                    b.HasIndex("ItemCardSerial")
+                        .IsUnique()
+                        .HasFilter("[ItemCardSerial] IS NOT NULL");
+
+                    b.HasIndex("ItemCategoryCode");
+
+                    b.HasIndex("ItemGroupCode");
+
+                    b.HasIndex("ItemTypeCode");
+
+                    b.HasIndex("NatureItemCode");
+
+                    b.ToTable("ItemCard","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemCardAlternative", b =>
+                {
+                    b.Property<int>("ItemCardAlternativeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("AlternativeItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemCardAlternativeCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.ToTable("ItemCardAlternative","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemCardUnit", b =>
+                {
+                    b.Property<int>("ItemCardUnitCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<double>("Factor")
+                        .HasColumnType("float");
+
+                    b.Property<bool>("IsDefault")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("PurchasePrice")
+                        .HasColumnType("float");
+
+                    b.Property<double>("SellPrice")
+                        .HasColumnType("float");
+
+                    b.HasKey("ItemCardUnitCode");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("ItemCardUnit","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemCardUnitBarCode", b =>
+                {
+                    b.Property<int>("ItemCardUnitBarCodeId")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("BarCode")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemUnitCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemCardUnitBarCodeId");
+
+                    b.HasIndex("ItemCardCode");
+
+                    b.HasIndex("ItemUnitCode");
+
+                    b.ToTable("ItemCardUnitBarCode","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemCategory", b =>
+                {
+                    b.Property<int>("ItemCategoryCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("ItemCategoryCode");
+
+                    b.ToTable("ItemCategory","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemGroup", b =>
+                {
+                    b.Property<int>("ItemGroupCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemGroupCode");
+
+                    b.ToTable("ItemGroup","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemType", b =>
+                {
+                    b.Property<int>("ItemTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.HasKey("ItemTypeCode");
+
+                    b.ToTable("ItemType","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemUnit", b =>
+                {
+                    b.Property<int>("ItemUnitCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("ItemUnitCode");
+
+                    b.ToTable("ItemUnit","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.NatureItem", b =>
+                {
+                    b.Property<int>("NatureItemCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("NatureItemCode");
+
+                    b.ToTable("NatureItem","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.Recipe", b =>
+                {
+                    b.Property<int?>("RecipeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("RecipeCode");
+
+                    b.ToTable("Recipe","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.SecurityUser", b =>
+                {
+                    b.Property<int>("SecurityUserCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("DefaultMenuCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Email")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("EmployeeCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsAdmin")
+                        .HasColumnType("bit");
+
+                    b.Property<bool>("IsEditable")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Lang")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("MaxStorageSize")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Password")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<bool>("RecieveEmailNotifications")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("SecurityGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("SecurityLevel")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SignaturePhoto")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Skin")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("UserImage")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("UserName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("UserTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("SecurityUserCode");
+
+                    // No schema is given, so this table lives in the connection's default schema
+                    // rather than Inv.
+                    b.ToTable("SecurityUser");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StocktakingDetail", b =>
+                {
+                    b.Property<int>("StocktakingDetailCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<double>("ActualBalance")
+                        .HasColumnType("float");
+
+                    b.Property<double>("BookBalance")
+                        .HasColumnType("float");
+
+                    b.Property<double>("Difference")
+                        .HasColumnType("float");
+
+                    b.Property<DateTime?>("ExpireDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("ItemCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StocktakingMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("UnitCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StocktakingDetailCode");
+
+                    b.HasIndex("ItemCode");
+
+                    b.HasIndex("StocktakingMasterCode");
+
+                    b.HasIndex("UnitCode");
+
+                    b.ToTable("StocktakingDetail","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StocktakingMaster", b =>
+                {
+                    b.Property<int>("StocktakingMasterCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<DateTime>("StocktakingDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StocktakingMasterCode");
+
+                    b.HasIndex("StoreCode");
+
+                    b.ToTable("StocktakingMaster","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.Store", b =>
+                {
+                    b.Property<int>("StoreCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("AddressAr")
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("AddressEn")
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int>("CostCenterCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int?>("ParentId")
+                        .HasColumnType("int");
+
+                    b.Property<string>("ResponsiblePerson")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("StoreSerial")
+                        .HasColumnType("nvarchar(450)");
+
+                    b.HasKey("StoreCode");
+
+                    // Same filtered uniqueness as ItemCardSerial: null store serials may repeat,
+                    // and non-null ones may not.
+                    b.HasIndex("StoreSerial")
+                        .IsUnique()
+                        .HasFilter("[StoreSerial] IS NOT NULL");
+
+                    b.ToTable("Store","Inv");
+                });
+
+            // Has no generated key. A row is identified by item, store and transaction date
+            // together.
+            modelBuilder.Entity("DAL.Inventory.Entities.StoreItemWeightedAverageCost", b =>
+                {
+                    b.Property<int>("ItemCardCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    b.Property<DateTime>("TransactionDate")
+                        .HasColumnType("datetime2");
+
+                    b.Property<double>("WeightedAverageCost")
+                        .HasColumnType("float");
+
+                    // Composite key: each item can have only one cost per store per
+                    // TransactionDate value. Inserting a second row for the same item, store and
+                    // date violates the key.
+                    b.HasKey("ItemCardCode", "StoreCode", "TransactionDate");
+
+                    b.HasIndex("StoreCode");
+
+                    b.ToTable("StoreItemWeightedAverageCost","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StoreTransactionDetail", b =>
+                {
+                    b.Property<int>("StoreTransactionDetailCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<DateTime?>("ExpireDate")
+                        .HasColumnType("date");
+
+                    b.Property<int>("Indicator")
+                        .HasColumnType("int");
+
+                    b.Property<int>("ItemCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("NoteAr")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("NoteEn")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<double>("Quantity")
+                        .HasColumnType("float");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreTransactionMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<byte>("TransactionStatus")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("TransactionStatusBy")
+                        .HasColumnType("int");
+
+                    b.Property<string>("TransactionStatusComment")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<DateTime?>("TransactionStatusDate")
+                        .HasColumnType("datetime");
+
+                    b.Property<int>("UnitCode")
+                        .HasColumnType("int");
+
+                    b.Property<double>("UnitPrice")
+                        .HasColumnType("float");
+
+                    b.HasKey("StoreTransactionDetailCode");
+
+                    b.HasIndex("ItemCode");
+
+                    b.HasIndex("StoreCode");
+
+                    b.HasIndex("StoreTransactionMasterCode");
+
+                    b.HasIndex("UnitCode");
+
+                    b.ToTable("StoreTransactionDetail","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StoreTransactionMaster", b =>
+                {
+                    b.Property<int>("StoreTransactionMasterCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("AccountCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("CostCenterCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("DescriptionAr")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("DescriptionEn")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<string>("DocumentNo")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("MasterRequestCode")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("StocktakingMasterCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreTransactionMasterSerial")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("SupplierCode")
+                        .HasColumnType("int");
+
+                    b.Property<DateTime>("TransactionDate")
+                        .HasColumnType("date");
+
+                    b.Property<byte>("TransactionStatus")
+                        .HasColumnType("tinyint");
+
+                    b.Property<int?>("TransactionStatusBy")
+                        .HasColumnType("int");
+
+                    b.Property<string>("TransactionStatusComment")
+                        .HasColumnType("nvarchar(500)")
+                        .HasMaxLength(500);
+
+                    b.Property<DateTime?>("TransactionStatusDate")
+                        .HasColumnType("datetime");
+
+                    b.Property<int>("TransactionStoreCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("TransactionTypeCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StoreTransactionMasterCode");
+
+                    b.HasIndex("StocktakingMasterCode");
+
+                    b.HasIndex("SupplierCode");
+
+                    b.HasIndex("TransactionStoreCode");
+
+                    b.HasIndex("TransactionTypeCode");
+
+                    b.ToTable("StoreTransactionMaster","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StoreUserPrivilege", b =>
+                {
+                    b.Property<int>("StoreUserPrivilegeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int>("SecurityUserCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("StoreCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("StoreUserPrivilegeCode");
+
+                    b.HasIndex("StoreCode");
+
+                    b.ToTable("StoreUserPrivilege","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.Supplier", b =>
+                {
+                    b.Property<int>("SupplierCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<int?>("AccountNoCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<bool>("IsActive")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<int>("SupplierGroupCode")
+                        .HasColumnType("int");
+
+                    b.Property<string>("SupplierSerial")
+                        .HasColumnType("nvarchar(450)");
+
+                    b.Property<string>("TaxFileNo")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("TaxIdNo")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("SupplierCode");
+
+                    b.HasIndex("SupplierGroupCode");
+
+                    // Duplicate non-null supplier serials are rejected, while nulls are allowed
+                    // any number of times.
+                    b.HasIndex("SupplierSerial")
+                        .IsUnique()
+                        .HasFilter("[SupplierSerial] IS NOT NULL");
+
+                    b.ToTable("Supplier","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.SupplierContactData", b =>
+                {
+                    b.Property<int>("SupplierContactDataCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Email")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Fax")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("PersonName")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Phone1")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Phone2")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Position")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int>("SupplierCode")
+                        .HasColumnType("int");
+
+                    b.HasKey("SupplierContactDataCode");
+
+                    b.HasIndex("SupplierCode");
+
+                    b.ToTable("SupplierContactData","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.SupplierGroup", b =>
+                {
+                    b.Property<int>("SupplierGroupCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.HasKey("SupplierGroupCode");
+
+                    b.ToTable("SupplierGroup","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.SystemMenu", b =>
+                {
+                    b.Property<int>("SystemMenuCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("ActionName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("Arabic_Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("ControllerName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("HTTPMethod")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<string>("ImageURL")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<bool>("IsVisible")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<int?>("ParentID")
+                        .HasColumnType("int");
+
+                    b.Property<int?>("Sequence")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("ShowInPrivilegePage")
+                        .HasColumnType("bit");
+
+                    b.HasKey("SystemMenuCode");
+
+                    // Also in the default schema, unlike the Inv tables.
+                    b.ToTable("SystemMenu");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.TransactionType", b =>
+                {
+                    // Identity column. That is why the Up seed must switch IDENTITY_INSERT on to
+                    // write codes 6 and 7.
+                    b.Property<int>("TransactionTypeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<string>("Arabic_Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    b.Property<string>("Color")
+                        .HasColumnType("nvarchar(50)")
+                        .HasMaxLength(50);
+
+                    // Stored as tinyint, so the seeded values 1 and 2 must stay within 0 to 255.
+                    b.Property<byte>("IndicatorType")
+                        .HasColumnType("tinyint");
+
+                    b.Property<bool>("IsPredefined")
+                        .HasColumnType("bit");
+
+                    b.Property<string>("Name")
+                        .IsRequired()
+                        .HasColumnType("nvarchar(250)")
+                        .HasMaxLength(250);
+
+                    // Also tinyint. The seed writes 1 for both settlement types.
+                    b.Property<byte>("ShownPrice")
+                        .HasColumnType("tinyint");
+
+                    b.HasKey("TransactionTypeCode");
+
+                    b.ToTable("TransactionType","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.TransactionTypeUserPrivilege", b =>
+                {
+                    b.Property<int>("TransactionTypeUserPrivilegeCode")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                    b.Property<bool>("CanEdit")
+                        .HasColumnType("bit");
+
+                    b.Property<int>("SecurityUserCode")
+                        .HasColumnType("int");
+
+                    b.Property<int>("TransactionTypeCode")
+                        .HasColumnType("int");
+
+                    b.Property<bool>("ViewPrice")
+                        .HasColumnType("bit");
+
+                    b.HasKey("TransactionTypeUserPrivilegeCode");
+
+                    b.HasIndex("TransactionTypeCode");
+
+                    b.ToTable("TransactionTypeUserPrivilege","Inv");
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.BillMaterial", b =>
+                {
+                    // Every relationship in this model uses Restrict. A parent row cannot be
+                    // deleted while dependent rows still reference it; the dependents must be
+                    // removed or re-pointed first.
+                    b.HasOne("DAL.Inventory.Entities.ItemCard", "ItemCard")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.Recipe", "Recipe")
+                        .WithMany("BillMaterial")
+                        .HasForeignKey("RecipeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // Owned Audit value shares the BillMaterial table, so its columns sit in the
+                    // same row. Its key is the owner's key, not a separate identity.
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("BillMaterialCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            // Declared nullable in CLR but required in the database. Every insert
+                            // must supply a creation date, as the seed SQL does with GETDATE().
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("BillMaterialCode");
+
+                            b1.ToTable("BillMaterial");
+
+                            b1.WithOwner()
+                                .HasForeignKey("BillMaterialCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.BillMaterialItemContent", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.BillMaterial", "BillMaterial")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("BillMaterialCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.ItemCard", "ItemCard")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("BillMaterialItemContent")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemCard", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.ItemCategory", "ItemCategory")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemCategoryCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.ItemGroup", "ItemGroup")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemGroupCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.ItemType", "ItemType")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("ItemTypeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.NatureItem", "NatureItem")
+                        .WithMany("ItemCard")
+                        .HasForeignKey("NatureItemCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemCardCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemCardCode");
+
+                            b1.ToTable("ItemCard");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemCardCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemCardAlternative", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardAlternative")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemCardUnit", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardUnit")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("ItemCardUnit")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemCardUnitBarCode", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.ItemCard", "ItemCard")
+                        .WithMany("ItemCardUnitBarCode")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.ItemUnit", "ItemUnit")
+                        .WithMany("ItemCardUnitBarCode")
+                        .HasForeignKey("ItemUnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemCategory", b =>
+                {
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemCategoryCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemCategoryCode");
+
+                            b1.ToTable("ItemCategory");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemCategoryCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemGroup", b =>
+                {
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemGroupCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemGroupCode");
+
+                            b1.ToTable("ItemGroup");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemGroupCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemType", b =>
+                {
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemTypeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemTypeCode");
+
+                            b1.ToTable("ItemType");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemTypeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.ItemUnit", b =>
+                {
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("ItemUnitCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("ItemUnitCode");
+
+                            b1.ToTable("ItemUnit");
+
+                            b1.WithOwner()
+                                .HasForeignKey("ItemUnitCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StocktakingDetail", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.ItemCard", "Item")
+                        .WithMany("StocktakingDetails")
+                        .HasForeignKey("ItemCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.StocktakingMaster", "StocktakingMaster")
+                        .WithMany("StocktakingDetails")
+                        .HasForeignKey("StocktakingMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.ItemUnit", "Unit")
+                        .WithMany("StocktakingDetails")
+                        .HasForeignKey("UnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StocktakingMaster", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.Store", "Store")
+                        .WithMany("StocktakingMasters")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // StocktakingMaster uses the Creation owned type, which has only CreatedBy and
+                    // CreationDate. It gets no modification columns.
+                    b.OwnsOne("DAL.Inventory.Entities.Creation", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StocktakingMasterCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.HasKey("StocktakingMasterCode");
+
+                            b1.ToTable("StocktakingMaster");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StocktakingMasterCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.Store", b =>
+                {
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StoreCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("StoreCode");
+
+                            b1.ToTable("Store");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StoreCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StoreItemWeightedAverageCost", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.ItemCard", "ItemCard")
+                        .WithMany("StoreItemWeightedAverageCosts")
+                        .HasForeignKey("ItemCardCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.Store", "Store")
+                        .WithMany("StoreItemWeightedAverageCosts")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StoreTransactionDetail", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.ItemCard", "Item")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("ItemCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.Store", "Store")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.StoreTransactionMaster", "StoreTransactionMaster")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("StoreTransactionMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.ItemUnit", "Unit")
+                        .WithMany("StoreTransactionDetails")
+                        .HasForeignKey("UnitCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StoreTransactionMaster", b =>
+                {
+                    // No IsRequired here, so StocktakingMasterCode may be null. A store
+                    // transaction need not come from a stocktaking.
+                    b.HasOne("DAL.Inventory.Entities.StocktakingMaster", "StocktakingMaster")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("StocktakingMasterCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    // Optional as well. Transactions without a supplier leave SupplierCode null.
+                    b.HasOne("DAL.Inventory.Entities.Supplier", "Supplier")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("SupplierCode")
+                        .OnDelete(DeleteBehavior.Restrict);
+
+                    // The store link is required even though the navigation is named
+                    // TransactionStore. Every master must point at an existing store.
+                    b.HasOne("DAL.Inventory.Entities.Store", "TransactionStore")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("TransactionStoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.HasOne("DAL.Inventory.Entities.TransactionType", "TransactionType")
+                        .WithMany("StoreTransactionMasters")
+                        .HasForeignKey("TransactionTypeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StoreTransactionMasterCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("StoreTransactionMasterCode");
+
+                            b1.ToTable("StoreTransactionMaster");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StoreTransactionMasterCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.StoreUserPrivilege", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.Store", "Store")
+                        .WithMany("StoreUserPrivileges")
+                        .HasForeignKey("StoreCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    // Only creation audit data is kept for store privileges, through the Creation
+                    // owned type.
+                    b.OwnsOne("DAL.Inventory.Entities.Creation", "Audit", b1 =>
+                        {
+                            b1.Property<int>("StoreUserPrivilegeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.HasKey("StoreUserPrivilegeCode");
+
+                            b1.ToTable("StoreUserPrivilege");
+
+                            b1.WithOwner()
+                                .HasForeignKey("StoreUserPrivilegeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.Supplier", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.SupplierGroup", "SupplierGroup")
+                        .WithMany("Supplier")
+                        .HasForeignKey("SupplierGroupCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SupplierCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("SupplierCode");
+
+                            b1.ToTable("Supplier");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SupplierCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.SupplierContactData", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.Supplier", "Supplier")
+                        .WithMany("SupplierContactData")
+                        .HasForeignKey("SupplierCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.SupplierGroup", b =>
+                {
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("SupplierGroupCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("SupplierGroupCode");
+
+                            b1.ToTable("SupplierGroup");
+
+                            b1.WithOwner()
+                                .HasForeignKey("SupplierGroupCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.TransactionType", b =>
+                {
+                    // These owned columns are the Audit_ columns that the raw seed SQL in Up
+                    // writes to directly.
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("TransactionTypeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("TransactionTypeCode");
+
+                            b1.ToTable("TransactionType");
+
+                            b1.WithOwner()
+                                .HasForeignKey("TransactionTypeCode");
+                        });
+                });
+
+            modelBuilder.Entity("DAL.Inventory.Entities.TransactionTypeUserPrivilege", b =>
+                {
+                    b.HasOne("DAL.Inventory.Entities.TransactionType", "TransactionType")
+                        .WithMany("TransactionTypeUserPrivileges")
+                        .HasForeignKey("TransactionTypeCode")
+                        .OnDelete(DeleteBehavior.Restrict)
+                        .IsRequired();
+
+                    b.OwnsOne("DAL.Inventory.Entities.CreateModify", "Audit", b1 =>
+                        {
+                            b1.Property<int>("TransactionTypeUserPrivilegeCode")
+                                .ValueGeneratedOnAdd()
+                                .HasColumnType("int")
+                                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+                            b1.Property<int?>("CreatedBy")
+                                .HasColumnType("int");
+
+                            b1.Property<DateTime?>("CreationDate")
+                                .IsRequired()
+                                .HasColumnType("datetime");
+
+                            b1.Property<DateTime?>("ModificationDate")
+                                .HasColumnType("datetime");
+
+                            b1.Property<int?>("ModifiedBy")
+                                .HasColumnType("int");
+
+                            b1.HasKey("TransactionTypeUserPrivilegeCode");
+
+                            b1.ToTable("TransactionTypeUserPrivilege");
+
+                            b1.WithOwner()
+                                .HasForeignKey("TransactionTypeUserPrivilegeCode");
+                        });
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

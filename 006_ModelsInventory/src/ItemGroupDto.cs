@@ -1,0 +1,46 @@
+using FluentValidation;
+using Models.Inventory.Resource;
+namespace Models.Inventory
+{
+    public class ItemGroupDto
+    {
+        /// <summary>
+        /// Null until the group has been saved.
+        /// </summary>
+        public int? ItemGroupCode { get; set; }
+        public string Name { get; set; }
+        public string Arabic_Name { get; set; }
+        /// <summary>
+        /// ParentId is a nullable self-reference, so a null value marks a top-level group.
+        /// </summary>
+        public int? ParentId { get; set; }
+
+        public CreateModifyDto Audit { get; set; }
+
+        public ItemGroupDto()
+        {
+            Audit = new CreateModifyDto();
+        }
+    }
+    public class ItemGroupValidator : AbstractValidator<ItemGroupDto>
+    {
+        public ItemGroupValidator()
+        {
+            // Both names are required and capped at 250 characters. ParentId is not checked, so
+            // nothing here stops a group from naming itself as its own parent.
+            RuleFor(x => x.Name)
+                .NotNull()
+                .NotEmpty()
+                .WithMessage(InventoryCommonRes.NameRequired)
+                .Length(0, 250)
+                .WithMessage(InventoryCommonRes.NameExceededMaxLength);
+
+            RuleFor(x => x.Arabic_Name)
+                .NotNull()
+                .NotEmpty()
+                .WithMessage(InventoryCommonRes.Arabic_NameRequired)
+                .Length(0, 250)
+                .WithMessage(InventoryCommonRes.Arabic_NameExceededMaxLength);
+        }
+    }
+}
