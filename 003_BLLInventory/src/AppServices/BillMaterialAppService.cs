@@ -7,6 +7,7 @@ using DAL.Inventory;
 using Models.Inventory;
 using Models.Inventory.Resource;
 using System.Globalization;
+using SharedKernel.Inventory;
 
 namespace BLL.Inventory.AppServices
 {
@@ -67,7 +68,7 @@ namespace BLL.Inventory.AppServices
             // than this one may already use it.
             var itemCard = _unitOfWork.ItemCardRepo.GetById(model.ItemCardCode);
 
-            if (itemCard.NatureItemCode != (int)ItemCardNature.SimiFinished && itemCard.NatureItemCode != (int)ItemCardNature.FinishedProducts)
+            if (itemCard.NatureItemCode != (int)NatureItemType.SemiFinish && itemCard.NatureItemCode != (int)NatureItemType.FinishProduct)
                 throw new CustomException(BillMaterialRes.ItemCardShouldBeSimiFinishOrFinishProduct);
 
             if (_unitOfWork.BillMaterialRepo.ItemCardExistInBillMaterial(model.BillMaterialCode, model.ItemCardCode))
@@ -104,7 +105,7 @@ namespace BLL.Inventory.AppServices
 
                 var InteliItemCard = _unitOfWork.ItemCardRepo.GetById(item.ItemCardCode);
 
-                if (InteliItemCard.NatureItemCode != (int)ItemCardNature.SimiFinished && InteliItemCard.NatureItemCode != (int)ItemCardNature.RawMaterial)
+                if (InteliItemCard.NatureItemCode != (int)NatureItemType.SemiFinish && InteliItemCard.NatureItemCode != (int)NatureItemType.RawMaterial)
                     throw new CustomException(BillMaterialRes.ItemContentCardShouldBeSimiFinishOrRawMaterial);
             }
             #endregion

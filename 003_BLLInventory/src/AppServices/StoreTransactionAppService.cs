@@ -577,7 +577,7 @@ namespace BLL.Inventory.AppServices
             itemCodes.ForEach(p =>
             {
                 var itemCardData = _unitOfWork.ItemCardRepo.GetById(p);
-                var isItemUsedInBillMaterial = _unitOfWork.BillMaterialRepo.ItemCardExistInBillMaterial(itemCode: p);
+                var isItemUsedInBillMaterial = _unitOfWork.BillMaterialRepo.ItemCardExistInBillMaterial(null, itemCardCode: p);
                 if (itemCardData.NatureItemCode == 5 || itemCardData.NatureItemCode == 4)
                 {
                     if (!isItemUsedInBillMaterial)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DAL.Inventory.Entities;
-using DAL.Inventory.Common;
 using Microsoft.EntityFrameworkCore;
 using DALTATO.ExtensionMethods;
 using Microsoft.Data.SqlClient;

@@ -1,4 +1,3 @@
-using DAL.Inventory.Enums;
 using DAL.Inventory.Entities;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

@@ -1,11 +1,9 @@
 using System;
 using System.Threading.Tasks;
-using API.GenerlLedger.Models;
 using BLL.Inventory._IAppServices;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Models.Inventory;
-using Models.Inventory.POS;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 

@@ -1,13 +1,11 @@
 using System;
 using System.Threading.Tasks;
-using API.GenerlLedger.Models;
 using BLL.Inventory._IAppServices;
 using BLL.Inventory._IAppServices.GenerlLedger;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Models.Inventory;
 using Models.Inventory.GenerlLedger;
-using Models.Inventory.POS;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 

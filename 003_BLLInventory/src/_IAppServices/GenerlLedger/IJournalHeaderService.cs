@@ -1,7 +1,6 @@
 #region
 
 using Models.Inventory.GenerlLedger;
-using SharedKernel.Others;
 using System.Collections.Generic;
 
 #endregion

@@ -1,7 +1,6 @@
 #region
 
 using Models.Inventory.Purchases;
-using SharedKernel.Others;
 using System;
 using System.Collections.Generic;
 

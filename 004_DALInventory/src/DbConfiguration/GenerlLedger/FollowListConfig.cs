@@ -1,11 +1,5 @@
 using DAL.Inventory.Entities;
-using DAL.Inventory.Entities.MasterDefinition;
-using DAL.Inventory.Entities.HR;
 using DAL.Inventory.Entities.GenerlLedger;
-using SharedKernel.Global.Enums;
-using DAL.Inventory.Entities.GrantPre;
-using DAL.Inventory.Entities.Taxs;
-using DAL.Inventory.Entities.HR.Tasks;
 
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

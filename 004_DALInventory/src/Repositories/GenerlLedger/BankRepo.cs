@@ -3,7 +3,6 @@ using DAL.Inventory.Entities.GenerlLedger;
 using DAL.Inventory.IRepositories.GenerlLedger;
 using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
-using ProductivityTool.DAL.Repositories;
 using SharedKernel.Global.Entities;
 using DALTATO.ExtensionMethods;
 using System;

@@ -7,7 +7,6 @@ using DAL.Inventory.Entities.Purchases;
 using DAL.Inventory.IRepositories.Purchases;
 using DALTATO.ExtensionMethods;
 using Microsoft.EntityFrameworkCore;
-using DALTATO.ArchitectureBase.IRepositories;
 
 namespace DAL.Inventory.Repositories.Purchases
 {
