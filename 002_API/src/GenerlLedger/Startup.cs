@@ -21,6 +21,7 @@ using Swashbuckle.AspNetCore.SwaggerGen;
 using Microsoft.OpenApi.Models;
 using Models.Inventory.GenerlLedger;
 using FluentValidation;
+using FluentValidation.AspNetCore;
 
 namespace API.GenerlLedger
 {
@@ -43,9 +44,8 @@ namespace API.GenerlLedger
         public void ConfigureServices(IServiceCollection services)
         {
             services.AddDbContext<InventoryContext>(options =>
-                options.UseLazyLoadingProxies(true)
-                    .UseSqlServer(ConnectionStringData.GetConnectionString(null, ServerName, Database), 
-                            x => x.MigrationsAssembly("Migrations.Inventory")),
+                ConnectionManager.UseDatabase(options.UseLazyLoadingProxies(true),
+                    ConnectionStringData.GetConnectionString(null, ServerName, Database)),
                 ServiceLifetime.Transient);
 
             ConnectionManager.dbServer = Configuration.GetValue<string>("ConnectionData:ServerName");
@@ -58,6 +58,7 @@ namespace API.GenerlLedger
                     options.SerializerSettings.ReferenceLoopHandling = ReferenceLoopHandling.Ignore); 
             
             services.AddControllers();
+            services.AddFluentValidationAutoValidation();
             services.AddAutoMapper(c => c.AddProfile<AutoMapping>(),
                 typeof(Startup));
 

@@ -1,3 +1,5 @@
+using System;
+using Microsoft.EntityFrameworkCore;
 using SharedKernel.Global;
 
 namespace DAL.Inventory.ApplicationContext
@@ -10,6 +12,13 @@ namespace DAL.Inventory.ApplicationContext
 
         public static string BranchConnectionString { get; set; }
         public static string BranchLogConnectionString { get; set; }
+
+        /// <summary>
+        /// Applies the database provider for a connection string to an options builder: SQL Server
+        /// with the migrations of Migrations.Inventory, unless the host replaces it.
+        /// </summary>
+        public static Action<DbContextOptionsBuilder, string> UseDatabase = (optionsBuilder, connectionString) =>
+            optionsBuilder.UseSqlServer(connectionString, x => x.MigrationsAssembly("Migrations.Inventory"));
 
         public static void SetAppConnectionString()
         {

@@ -26,10 +26,10 @@ namespace DAL.Inventory.ApplicationContext
 
 
             // The connection string passed to the constructor is replaced here by the branch
-            // connection string, because this UseSqlServer call runs after the injected options.
+            // connection string, because this provider call runs after the injected options.
             // Lazy loading proxies require navigation properties to be virtual, or model building
             // fails.
-            optionsBuilder.UseLazyLoadingProxies(true).UseSqlServer(ConnectionManager.BranchConnectionString);
+            ConnectionManager.UseDatabase(optionsBuilder.UseLazyLoadingProxies(true), ConnectionManager.BranchConnectionString);
         }
 
         protected override void OnModelCreating(ModelBuilder modelBuilder)

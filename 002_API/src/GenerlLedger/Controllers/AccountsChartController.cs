@@ -75,7 +75,7 @@ namespace API.GenerlLedger.Controllers
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, [FromBody] AccountsChartDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -100,7 +100,7 @@ namespace API.GenerlLedger.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] AccountsChartDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.FillCreateFields);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

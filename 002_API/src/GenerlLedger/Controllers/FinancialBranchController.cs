@@ -64,7 +64,7 @@ namespace API.GenerlLedger.Controllers
         {
             // The audit stamp is set before the try block, so a failure building it skips
             // GetProblem and is not turned into a problem response.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.Modify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.ModificationProperties);
             try
             {
                 // The log data is assigned to the shared app service field on every write, so it
@@ -89,7 +89,7 @@ namespace API.GenerlLedger.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] FinancialBranchDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.Create);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = DAL.Inventory.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

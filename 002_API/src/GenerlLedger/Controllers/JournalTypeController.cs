@@ -85,7 +85,7 @@ namespace API.GenerlLedger.Controllers
         {
             // Modify fills the audit stamp with the current caller and time as the modifier; the
             // fill happens outside the try block, so an error here does not go through GetProblem.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.Modify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.ModificationProperties);
             try
             {
                 // Log data has to be set on the service before Save or Remove, since those calls
@@ -109,7 +109,7 @@ namespace API.GenerlLedger.Controllers
         {
             // Create marks the stamp as a new record's creator, unlike the Modify option used by
             // Put.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.Create);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = DAL.Inventory.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

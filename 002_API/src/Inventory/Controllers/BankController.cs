@@ -78,7 +78,7 @@ namespace API.Inventory.Controllers
             // This runs before the try block, so anything thrown while building the audit is not
             // turned into a GetProblem response. Modify marks an update; Post uses the create
             // form.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.Modify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.ModificationProperties);
             try
             {
                 // LogData must be set on the service before Save, because it carries the caller's
@@ -98,7 +98,7 @@ namespace API.Inventory.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] BankDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -57,7 +57,7 @@ namespace API.Inventory.Controllers
         {
             // Outside the try, so a failure here skips GetProblem. Modify stamps the change as an
             // update, unlike the create stamp in Post.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.Modify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.ModificationProperties);
             try
             {
                 // Set before Save so the service can record who changed the transaction, from
@@ -77,7 +77,7 @@ namespace API.Inventory.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] CashTransactionDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

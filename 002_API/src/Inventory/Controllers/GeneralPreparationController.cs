@@ -42,7 +42,7 @@ namespace API.Inventory.Controllers
         public async Task<IActionResult> Post([FromBody] GeneralPreparationDto value)
         {
             // Created before the try, so an exception here is not passed to GetProblem.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -58,7 +58,7 @@ namespace API.Inventory.Controllers
         {
             // Built before the try, so an exception here bypasses GetProblem. The Modify option
             // separates updates from the create stamp used in Post.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.Modify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.ModificationProperties);
             try
             {
                 // Must come before Save, so the journal change is logged with the caller's IP,
@@ -78,7 +78,7 @@ namespace API.Inventory.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] JournalHeaderDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -75,7 +75,7 @@ namespace API.Inventory.Controllers
         {
             // Runs outside the try, so a throw here never reaches GetProblem. Modify marks this as
             // an update, not a create.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.Modify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.ModificationProperties);
             try
             {
                 // LogData has to be in place before Save so the safe change records IP, user, menu
@@ -95,7 +95,7 @@ namespace API.Inventory.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] SafeDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

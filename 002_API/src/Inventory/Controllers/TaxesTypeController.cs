@@ -76,7 +76,7 @@ namespace API.Inventory.Controllers
         {
             // Set before the try, so a failure while stamping is not handled by GetProblem. Modify
             // distinguishes an update from Post's create stamp.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.Modify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.ModificationProperties);
             try
             {
                 // Assign before Save, since the service logs the change with this IP, user, menu
@@ -96,7 +96,7 @@ namespace API.Inventory.Controllers
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] TaxesTypeDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, CreateModifyDto.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
