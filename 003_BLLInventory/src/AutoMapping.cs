@@ -35,7 +35,9 @@ namespace BLL.Inventory
             #region General ledger
             // Accounts chart: the grid shows the parent, follow list, cost centre status and cost
             // centre through their own (list) shapes.
-            CreateMap<AccountsChart, AccountsChartDto>().ReverseMap();
+            // The DTO carries no tax types, so a saved account gets an empty list for Edit to store.
+            CreateMap<AccountsChart, AccountsChartDto>().ReverseMap()
+                .ForMember(d => d.AccountChartTaxesTypeNavigation, o => o.MapFrom(s => new List<AccountChartTaxesType>()));
             CreateMap<AccountsChart, AccountsChartGridDto>();
             CreateMap<AccountsChart, AccountsChartListDto>();
             CreateMap<FollowList, FollowListDto>();

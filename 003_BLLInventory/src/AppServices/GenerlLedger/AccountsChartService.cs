@@ -137,7 +137,7 @@ namespace BLL.Inventory.AppServices.GenerlLedger
             {
                 var entityParent = _unitOfWork.AccountsChartRepo.GetById(model.ParentId.Value);
                 if (!entityParent.IsMain)
-                    throw new CustomException(GenerlLedgerCommonRes.AccountHasChildrenCanNotBeInActive);
+                    throw new CustomException(GenerlLedgerCommonRes.ParentIsNotMainAccount);
             }
             // Children are looked up by this code, so a model without one cannot go further.
             if (!model.AccountsChartCode.HasValue)

@@ -124,7 +124,7 @@ namespace BLL.Inventory.AppServices.GenerlLedger
             {
                 var entityParent = _unitOfWork.CostCenterChartRepo.GetById(model.ParentId.Value);
                 if (!entityParent.IsMain)
-                    throw new CustomException(GenerlLedgerCommonRes.AccountHasChildrenCanNotBeInActive);
+                    throw new CustomException(GenerlLedgerCommonRes.ParentIsNotMainAccount);
             }
             // A model without CostCenterChartCode is rejected before the children lookup.
             if (!model.CostCenterChartCode.HasValue)

@@ -88,12 +88,13 @@ namespace DAL.Inventory.Repositories.GenerlLedger
             return _context.AccountsCharts.Where(x => x.ParentId == parentId).ToList();
         }
         /// <summary>
-        /// Eagerly loads tax types and Audit, which Edit and Remove rely on. Loading a missing code
-        /// throws.
+        /// Eagerly loads tax types and Audit, which Edit and Remove rely on; null for a missing code.
         /// </summary>
         public AccountsChart GetById(int AccountsChartCode)
         {
             var accountchart = _context.AccountsCharts.FirstOrDefault(x => x.AccountsChartCode == AccountsChartCode);
+            if (accountchart == null)
+                return null;
             this._context.Entry(accountchart).Collection(p => p.AccountChartTaxesTypeNavigation).Load();
             this._context.Entry(accountchart).Reference(p => p.Audit).Load();
             return accountchart;
@@ -118,14 +119,14 @@ namespace DAL.Inventory.Repositories.GenerlLedger
         }
         /// <summary>
         /// Proposes the next serial under parentId, or at the root when parentId is null. The last
-        /// sibling is picked by CostCenterChartCode order, not by serial order.
+        /// sibling is picked by AccountsChartCode order, not by serial order.
         /// </summary>
         public string GetNextAccountsChartSerialNo(int? parentId)
         {
             string result;
             if (parentId == null)
             {
-                var child = _context.AccountsCharts.Where(p => p.ParentId == null).OrderBy(x => x.CostCenterChartCode).LastOrDefault();
+                var child = _context.AccountsCharts.Where(p => p.ParentId == null).OrderBy(x => x.AccountsChartCode).LastOrDefault();
                 if (child == null)
                 {
                     return "1";
@@ -145,7 +146,7 @@ namespace DAL.Inventory.Repositories.GenerlLedger
             }
             else
             {
-                var child = _context.AccountsCharts.Where(p => p.ParentId == parentId).OrderBy(x => x.CostCenterChartCode).LastOrDefault();
+                var child = _context.AccountsCharts.Where(p => p.ParentId == parentId).OrderBy(x => x.AccountsChartCode).LastOrDefault();
                 var SerialNo = GetById(parentId.GetValueOrDefault()).SerialNo;
                 if (child == null)
                 {

@@ -92,7 +92,7 @@ namespace DAL.Inventory.Repositories.GenerlLedger
                   .Select(p =>
                   new Currency
                   {
-                      CurrencyCode = p.CurrencyCode,
+                      CurrencyCode = Convert.ToByte(p.CurrencyCode),
                       Name = p.Name,
                       ArabicName = p.Arabic_Name
                   });
@@ -101,8 +101,9 @@ namespace DAL.Inventory.Repositories.GenerlLedger
         public Bank GetById(int bankCode)
         {
             Bank bank = _context.Banks.FirstOrDefault(x => x.BankCode == bankCode);
-            // Accounts and audit are loaded explicitly; if no bank matches, bank is null and Entry
-            // throws.
+            // Accounts and audit are loaded explicitly; if no bank matches, null is returned.
+            if (bank == null)
+                return null;
             _context.Entry(bank).Collection(p => p.BankAccounts).Load();
             _context.Entry(bank).Reference(p => p.Audit).Load();
             return bank;

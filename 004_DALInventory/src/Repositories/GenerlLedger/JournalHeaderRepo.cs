@@ -161,6 +161,8 @@ namespace DAL.Inventory.Repositories.GenerlLedger
         public JournalHeader GetById(int journalHeaderCode)
         {
             var result = _context.JournalHeaders.FirstOrDefault(x => x.JournalHeaderCode == journalHeaderCode);
+            if (result == null)
+                return null;
             _context.Entry(result).Collection(p => p.JournalFooters).Load();
             _context.Entry(result).Reference(p => p.Audit).Load();
             return result;
