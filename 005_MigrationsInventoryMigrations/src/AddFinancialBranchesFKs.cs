@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Migrations.Inventory.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20211024123001_AddFinancialBranchesFKs")]
     public partial class AddFinancialBranchesFKs : Migration
     {
         /// <summary>

@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Inventory.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20220331115141_AddJournalHeaderAndJournalFooter")]
     public partial class AddJournalHeaderAndJournalFooter : Migration
     {
         /// <summary>
@@ -100,6 +98,17 @@ namespace Migrations.Inventory.Migrations
             migrationBuilder.CreateIndex(name: "IX_JournalHeaders_FinancialBranchCode",schema: "Acc", table: "JournalHeaders", column: "FinancialBranchCode");
             migrationBuilder.CreateIndex(name: "IX_JournalHeaders_JournalTypeCode",schema: "Acc",table: "JournalHeaders",column: "JournalTypeCode");
             
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "JournalFooters",
+                schema: "Acc");
+
+            migrationBuilder.DropTable(
+                name: "JournalHeaders",
+                schema: "Acc");
         }
     }
 }

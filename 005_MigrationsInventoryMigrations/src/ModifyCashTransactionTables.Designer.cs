@@ -7,6 +7,8 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Migrations.Inventory.Migrations
 {
+    [DbContext(typeof(InventoryContext))]
+    [Migration("20220410140625_ModifyCashTransactionTables")]
     public partial class ModifyCashTransactionTables : Migration
     {
         protected override void BuildTargetModel(ModelBuilder modelBuilder)

@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Inventory.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20220410140625_ModifyCashTransactionTables")]
     public partial class ModifyCashTransactionTables : Migration
     {
         /// <summary>

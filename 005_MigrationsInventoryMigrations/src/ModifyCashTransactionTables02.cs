@@ -2,8 +2,6 @@
 
 namespace Migrations.Inventory.Migrations
 {
-    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(DAL.Inventory.ApplicationContext.InventoryContext))]
-    [Microsoft.EntityFrameworkCore.Migrations.Migration("20220410140929_ModifyCashTransactionTables02")]
     public partial class ModifyCashTransactionTables02 : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
         /// <summary>

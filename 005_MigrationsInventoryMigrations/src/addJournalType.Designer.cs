@@ -7,6 +7,8 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Inventory.Migrations
 {
+    [DbContext(typeof(InventoryContext))]
+    [Migration("20220313000000_addJournalType")]
     public partial class addJournalType : Migration
     {
         protected override void BuildTargetModel(ModelBuilder modelBuilder)

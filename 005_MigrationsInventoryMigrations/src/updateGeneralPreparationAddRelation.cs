@@ -5,8 +5,6 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Migrations.Inventory.Migrations
 {
-    [DbContext(typeof(InventoryContext))]
-    [Migration("20220316083305_updateGeneralPreparationAddRelation")]
     public partial class updateGeneralPreparationAddRelation : Migration
     {
         /// <summary>

@@ -1,15 +1,14 @@
-#nullable disable
-
 using DAL.Inventory.ApplicationContext;
-using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
 
 namespace Migrations.Inventory.Migrations
 {
     [DbContext(typeof(InventoryContext))]
-    [Migration("20220331115141_AddJournalHeaderAndJournalFooter")]
-    public partial class AddJournalHeaderAndJournalFooter : Migration
+    [Migration("20220404112615_AddCashTransactionTables")]
+    public partial class AddCashTransactionTables : Migration
     {
     }
 }

@@ -8,6 +8,8 @@ using DAL.Inventory.ApplicationContext;
 
 namespace Migrations.Inventory.Migrations
 {
+    [DbContext(typeof(InventoryContext))]
+    [Migration("20211024123001_AddFinancialBranchesFKs")]
     public partial class AddFinancialBranchesFKs
     {
         /// <summary>
