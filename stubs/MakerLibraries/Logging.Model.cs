@@ -27,5 +27,6 @@ namespace Logging.Model
         public string NewValues { get; set; }
         public DateTime ActionDate { get; set; }
         public LogDataModel LogData { get; set; }
+        public Microsoft.EntityFrameworkCore.ChangeTracking.EntityEntry AddedEntry { get; set; }
     }
 }

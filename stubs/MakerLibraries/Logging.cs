@@ -38,6 +38,10 @@ namespace Logging
             }
         }
 
+        /// <summary>
+        /// Called before the save. An added row's generated key is known only after it, so its key
+        /// and new values are read again when the row is logged.
+        /// </summary>
         public List<AuditDataModel> GetLogEntries(IEnumerable<EntityEntry> entries, LogDataModel log)
         {
             return entries.Select(entry => new AuditDataModel
@@ -50,7 +54,8 @@ namespace Logging
                 NewValues = entry.State == EntityState.Deleted ? null
                     : Serialize(entry.Properties.Where(p => entry.State == EntityState.Added || p.IsModified), p => p.CurrentValue),
                 ActionDate = DateTime.Now,
-                LogData = log
+                LogData = log,
+                AddedEntry = entry.State == EntityState.Added ? entry : null
             }).ToList();
         }
 
@@ -66,6 +71,11 @@ namespace Logging
                     "@OldValues, @NewValues, @ActionDate, @UserCode, @UserDescription, @UserDescriptionAr, @MenuCode, @MenuDescription, @MenuDescriptionAr, " +
                     "@IPAddress, @UserNameWin)";
                 var log = entry.LogData ?? new LogDataModel();
+                if (entry.AddedEntry != null)
+                {
+                    entry.KeyValues = Serialize(entry.AddedEntry.Properties.Where(p => p.Metadata.IsPrimaryKey()), p => p.CurrentValue);
+                    entry.NewValues = Serialize(entry.AddedEntry.Properties, p => p.CurrentValue);
+                }
                 var values = new Dictionary<string, object>
                 {
                     ["TableName"] = entry.TableName, ["Action"] = entry.Action, ["KeyValues"] = entry.KeyValues,

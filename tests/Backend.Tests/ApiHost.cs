@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -40,14 +41,21 @@ namespace Backend.Tests
 
         public IConfiguration Configuration => _host.Services.GetRequiredService<IConfiguration>();
 
-        /// <summary>Runs SQL on a database of the stand-in by its name (as in the dbName header).</summary>
-        public void Sql(string database, string sql)
+        /// <summary>
+        /// Runs SQL on a database of the stand-in by its name (as in the dbName header) and returns
+        /// the first column of each row.
+        /// </summary>
+        public List<object> Sql(string database, string sql)
         {
             using var connection = StandIn.Connect(database, attachDbo: false);
             connection.Open();
             using var command = connection.CreateCommand();
             command.CommandText = sql;
-            command.ExecuteNonQuery();
+            using var reader = command.ExecuteReader();
+            var rows = new List<object>();
+            while (reader.Read())
+                rows.Add(reader.GetValue(0));
+            return rows;
         }
 
         public void Dispose()
@@ -67,7 +75,6 @@ namespace Backend.Tests
     /// Base of the job tests: each test class works on a database of its own, named by the dbName
     /// header, and reads answers as JSON.
     /// </summary>
-    [Collection("api")]
     public abstract class ApiTest
     {
         protected ApiTest(ApiHost host)
@@ -82,8 +89,9 @@ namespace Backend.Tests
 
         protected async Task<(int Status, JsonElement Body)> Send(HttpMethod method, string url, object body = null, string culture = null)
         {
-            var request = new HttpRequestMessage(method, url);
+            var request = new HttpRequestMessage(method, "api/" + url);
             request.Headers.Add("dbName", Database);
+            request.Headers.Add("logDbName", Database + "Log");
             request.Headers.Add("ActionBy", "7");
             request.Headers.Add("MenuCode", "3");
             request.Headers.Add("WinUserName", "tester");

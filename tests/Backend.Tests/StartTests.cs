@@ -1,0 +1,49 @@
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
+using SqlServerStandIn;
+using Xunit;
+
+namespace Backend.Tests
+{
+    [Collection("api")]
+    public class StartTests : ApiTest
+    {
+        public StartTests(ApiHost host) : base(host) { }
+
+        [Fact]
+        public async Task Started_host_answers_the_seeded_follow_list_from_a_database_made_for_the_name()
+        {
+            var (status, body) = await Get("GenerlLedger/AccountsChart/GetFollowList");
+
+            Assert.Equal(200, status);
+            Assert.Equal(new[] { "Assets", "Liabilities", "Revenues", "Expenses" },
+                body.EnumerateArray().Select(x => x.GetProperty("name").GetString()));
+            Assert.True(File.Exists(StandIn.FileOf(Database)));
+            var (_, statuses) = await Get("GenerlLedger/AccountsChart/GetCostCenterStatus");
+            Assert.Equal(4, statuses.GetArrayLength());
+        }
+
+        [Fact]
+        public async Task Swagger_lists_the_routes_of_every_controller()
+        {
+            var json = await Host.Http.GetStringAsync("swagger/v1/swagger.json");
+
+            foreach (var route in new[] { "/api/GenerlLedger/AccountsChart", "/api/GenerlLedger/CostCenterChart", "/api/FinancialBranch",
+                "/api/JournalType", "/api/Bank", "/api/CashTransaction", "/api/GeneralPreparation", "/api/JournalHeader", "/api/Safe", "/api/TaxesType" })
+                Assert.Contains($"\"{route}\"", json);
+        }
+
+        [Theory]
+        [InlineData(null)]
+        [InlineData("ar")]
+        public async Task A_missing_record_answers_the_resource_message_in_either_culture(string culture)
+        {
+            var (status, body) = await Get("GenerlLedger/CostCenterChart/99", culture);
+
+            Assert.Equal(400, status);
+            Assert.Equal("Cost Center is not exist", body.GetProperty("detail").GetString());
+        }
+    }
+}
