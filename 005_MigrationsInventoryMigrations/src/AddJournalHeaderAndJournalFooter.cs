@@ -8,8 +8,7 @@ namespace Migrations.Inventory.Migrations
     public partial class AddJournalHeaderAndJournalFooter : Migration
     {
         /// <summary>
-        /// Creates the two tables and their indexes; no Down override is shown here, so reverting
-        /// this migration does not drop them.
+        /// Creates the two tables and their indexes; Down drops them.
         /// </summary>
         protected override void Up(MigrationBuilder migrationBuilder)
         {

@@ -36,6 +36,17 @@ namespace Backend.Tests
         }
 
         [Theory]
+        [InlineData(typeof(Models.Inventory.Resource.InventoryCommonRes))]
+        [InlineData(typeof(Models.Inventory.Resource.BillMaterialRes))]
+        [InlineData(typeof(Models.Inventory.Resource.StaticListsRes))]
+        [InlineData(typeof(Models.Inventory.Resource.GenerlLedger.GenerlLedgerCommonRes))]
+        public void Every_message_resolves_from_the_embedded_resources(System.Type resources)
+        {
+            foreach (var message in resources.GetProperties().Where(x => x.PropertyType == typeof(string)))
+                Assert.False(string.IsNullOrEmpty((string)message.GetValue(null)), message.Name);
+        }
+
+        [Theory]
         [InlineData(null)]
         [InlineData("ar")]
         public async Task A_missing_record_answers_the_resource_message_in_either_culture(string culture)
