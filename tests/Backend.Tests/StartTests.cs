@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Threading.Tasks;
 using SqlServerStandIn;
 using Xunit;
