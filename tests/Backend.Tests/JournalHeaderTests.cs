@@ -37,12 +37,15 @@ namespace Backend.Tests
         {
             Host.Sql("dbo", "DELETE FROM ConfigParameter WHERE ConfigKey = 'WorkByMultiCurrencies'");
             await Chart();
-            var first = await Create("JournalHeader", Entry("Opening"), "journalHeaderCode");
+            Assert.Equal("1", (await Get("JournalHeader/GetJournalTypeFinancialBranchSerial?financialBranchCode=1&journalTypeCode=1")).Body.ToString());
+            var (_, opening) = await Post("JournalHeader", Entry("Opening"));
+            Assert.Equal(1, opening.GetProperty("journalTypeFinancialBranchSerial").GetInt32());
+            var first = opening.GetProperty("journalHeaderCode").GetInt32();
             Assert.Equal("2", (await Get("JournalHeader/GetJournalHeaderSerial")).Body.ToString());
-            Assert.Equal("3", (await Get("JournalHeader/GetJournalTypeFinancialBranchSerial?financialBranchCode=1&journalTypeCode=1")).Body.ToString());
+            Assert.Equal("2", (await Get("JournalHeader/GetJournalTypeFinancialBranchSerial?financialBranchCode=1&journalTypeCode=1")).Body.ToString());
             var (_, second) = await Post("JournalHeader", Entry("Second"));
             Assert.Equal(2, second.GetProperty("journalHeaderSerial").GetInt32());
-            Assert.Equal(3, second.GetProperty("journalTypeFinancialBranchSerial").GetInt32());
+            Assert.Equal(2, second.GetProperty("journalTypeFinancialBranchSerial").GetInt32());
 
             var (_, read) = await Get($"JournalHeader/{first}");
             Assert.Equal(new[] { 50.0, 0.0 }, read.GetProperty("journalFooters").EnumerateArray().Select(x => x.GetProperty("eqDebit").GetDouble()));

@@ -58,7 +58,7 @@ namespace DAL.Inventory.Repositories.GenerlLedger
 
         /// <summary>
         /// Next serial within one financial branch and journal type. With no rows, or a highest
-        /// serial of 0, it returns 2; with a highest serial of 5 it returns 6.
+        /// serial of 0, it returns 1; with a highest serial of 5 it returns 6.
         /// </summary>
         public int GetJournalTypeFinancialBranchSerial(int financialBranchCode, int journalTypeCode)
         {
@@ -74,7 +74,7 @@ namespace DAL.Inventory.Repositories.GenerlLedger
             }
             else
             {
-                return 2;
+                return 1;
             }
         }
 
