@@ -4,8 +4,10 @@ using AutoMapper;
 using BLL.Inventory;
 using BLL.Inventory.AppServices;
 using BLL.Inventory.AppServices.GenerlLedger;
+using BLL.Inventory.AppServices.Purchases;
 using BLL.Inventory._IAppServices;
 using BLL.Inventory._IAppServices.GenerlLedger;
+using BLL.Inventory._IAppServices.Purchases;
 using DAL.Inventory;
 using DAL.Inventory.ApplicationContext;
 using Microsoft.AspNetCore.Builder;
@@ -158,6 +160,23 @@ namespace API.GenerlLedger
             services.AddScoped(typeof(IJournalHeaderService), typeof(JournalHeaderService));
             services.AddScoped(typeof(ICashTransactionService), typeof(CashTransactionService));
             services.AddScoped(typeof(IFinancialBranchAppService), typeof(FinancialBranchAppService));
+            services.AddScoped(typeof(IItemCardAppService), typeof(ItemCardAppService));
+            services.AddScoped(typeof(IItemCategoryAppService), typeof(ItemCategoryAppService));
+            services.AddScoped(typeof(IItemGroupAppService), typeof(ItemGroupAppService));
+            services.AddScoped(typeof(IItemTypeAppService), typeof(ItemTypeAppService));
+            services.AddScoped(typeof(IItemUnitAppService), typeof(ItemUnitAppService));
+            services.AddScoped(typeof(ICommonAppService), typeof(CommonAppService));
+            services.AddScoped(typeof(IBillMaterialAppService), typeof(BillMaterialAppService));
+            services.AddScoped(typeof(IStoreAppService), typeof(StoreAppService));
+            services.AddScoped(typeof(IStoreUserPrivilegeAppService), typeof(StoreUserPrivilegeAppService));
+            services.AddScoped(typeof(ISupplierAppService), typeof(SupplierAppService));
+            services.AddScoped(typeof(ISupplierGroupAppService), typeof(SupplierGroupAppService));
+            services.AddScoped(typeof(ITransactionTypeAppService), typeof(TransactionTypeAppService));
+            services.AddScoped(typeof(ITransactionTypeUserPrivilegeAppService), typeof(TransactionTypeUserPrivilegeAppService));
+            services.AddScoped(typeof(IStoreTransactionAppService), typeof(StoreTransactionAppService));
+            services.AddScoped(typeof(IStocktakingAppService), typeof(StocktakingAppService));
+            services.AddScoped(typeof(IPurchasesQuotationAppService), typeof(PurchasesQuotationAppService));
+            services.AddScoped(typeof(IPurchasesOrderAppService), typeof(PurchasesOrderAppService));
         }
     }
 }
