@@ -41,6 +41,8 @@ namespace Backend.Tests
 
         public IConfiguration Configuration => _host.Services.GetRequiredService<IConfiguration>();
 
+        public IServiceProvider Services => _host.Services;
+
         /// <summary>
         /// Runs SQL on a database of the stand-in by its name (as in the dbName header) and returns
         /// the first column of each row.
