@@ -159,7 +159,7 @@ namespace BLL.Inventory.AppServices
                 ValidateBalanceBeforeSignature(storeTransactionMaster);
             }
             // Only the status fields are carried over into the update. The journal is built from
-            // this partial entity, so it sees only what is set here.
+            // the stored transaction once it carries the new status.
             var entityUpdate = new StoreTransactionMaster()
             {
                 StoreTransactionMasterCode = model.StoreTransactionMasterCode,
@@ -168,8 +168,8 @@ namespace BLL.Inventory.AppServices
                 TransactionStatusDate = model.TransactionStatusDate,
                 TransactionStatusComment = model.TransactionStatusComment,
             };
-            GenerateSyncJournal(entityUpdate);
             _unitOfWork.StoreTransactionRepo.SaveStoreTransactionSignature(storeTransactionMaster, entityUpdate);
+            SaveSyncJournal(storeTransactionMaster);
             return _unitOfWork.Commit();
         }
 
@@ -432,7 +432,7 @@ namespace BLL.Inventory.AppServices
         /// ValidateItemBalance relies on exactly -1 to report an expiry-date error rather than a
         /// shortage.
         /// </summary>
-        private double GetItemBalance(DateTime? startDate, DateTime transactionDate, DateTime? expireDate, int itemCode, int storeCode, int? itemUnit)
+        private double GetItemBalance(DateTime? startDate, DateTime transactionDate, DateTime? expireDate, int itemCode, int storeCode, int? itemUnit, int? storeTransactionMasterCode = null)
         {
             var itemCardData = _unitOfWork.ItemCardRepo.GetById(itemCode);
             if (itemCardData.HaveExpireDate && expireDate == null)
@@ -442,7 +442,7 @@ namespace BLL.Inventory.AppServices
             var ItemCardUnits = _unitOfWork.ItemCardRepo.GetItemCardUnitByItemCode(itemCode);
             var transactions = _unitOfWork.StoreTransactionRepo.GetItemTransactions(startDate, transactionDate, expireDate, itemCode, storeCode);
             var storeTransactionMasters = _mapper.Map<List<StoreTransactionMaster>>(transactions);
-            var itemTransactionDetails = GetStoreTransactionDetail(storeTransactionMasters);
+            var itemTransactionDetails = GetStoreTransactionDetail(storeTransactionMasters, storeTransactionMasterCode);
             double itemBalance = 0;
             // Sums the signed quantities, where Indicator is +1 for receipts and -1 for issues.
             // Non-default units are multiplied by their factor, so every line counts in default
@@ -473,12 +473,13 @@ namespace BLL.Inventory.AppServices
         /// <summary>
         /// Counts approved lines and also pending issues (Indicator -1, status 0). Stock reserved
         /// by unapproved issues is therefore already subtracted from the balance, while pending
-        /// receipts add nothing until they are approved.
+        /// receipts add nothing until they are approved. The lines of the given transaction are
+        /// left out, so a pending issue is not counted against itself when it is approved.
         /// </summary>
-        private static List<StoreTransactionDetail> GetStoreTransactionDetail(List<StoreTransactionMaster> storeTransactionMasters)
+        private static List<StoreTransactionDetail> GetStoreTransactionDetail(List<StoreTransactionMaster> storeTransactionMasters, int? storeTransactionMasterCode = null)
         {
             return storeTransactionMasters.SelectMany(x => x.StoreTransactionDetails)
-                        .Where(x => x.TransactionStatus == 1 || (x.TransactionStatus == 0 && x.Indicator == -1)).ToList();
+                        .Where(x => x.StoreTransactionMasterCode != storeTransactionMasterCode && (x.TransactionStatus == 1 || (x.TransactionStatus == 0 && x.Indicator == -1))).ToList();
         }
 
         /// <summary>
@@ -528,7 +529,7 @@ namespace BLL.Inventory.AppServices
             model.StoreTransactionDetails.ForEach(x =>
             {
                 var itemCardData = _unitOfWork.ItemCardRepo.GetById(x.ItemCode);
-                var balance = GetItemBalance(null, model.TransactionDate, x.ExpireDate, x.ItemCode, model.TransactionStoreCode, x.UnitCode);
+                var balance = GetItemBalance(null, model.TransactionDate, x.ExpireDate, x.ItemCode, model.TransactionStoreCode, x.UnitCode, model.StoreTransactionMasterCode);
                 if (balance == -1)
                 {
                     itemCardSerialsInvalidBalanceExpireDate.Add(itemCardData.ItemCardSerial);
@@ -721,13 +722,13 @@ namespace BLL.Inventory.AppServices
             else // Approved automatically (Save & approved Status)
             {
                 var isEdit = model.StoreTransactionMasterCode.HasValue;
-                model.TransactionStatusBy = isEdit ? model.Audit.CreatedBy : model.Audit.ModifiedBy;
-                model.TransactionStatusDate = isEdit ? model.Audit.CreationDate : model.Audit.ModificationDate;
+                model.TransactionStatusBy = isEdit ? model.Audit.ModifiedBy : model.Audit.CreatedBy;
+                model.TransactionStatusDate = isEdit ? model.Audit.ModificationDate : model.Audit.CreationDate;
                 model.TransactionStatus = 1; // Approved
                 model.StoreTransactionDetails.ForEach(x =>
                 {
-                    x.TransactionStatusBy = isEdit ? model.Audit.CreatedBy : model.Audit.ModifiedBy;
-                    x.TransactionStatusDate = isEdit ? model.Audit.CreationDate : model.Audit.ModificationDate;
+                    x.TransactionStatusBy = isEdit ? model.Audit.ModifiedBy : model.Audit.CreatedBy;
+                    x.TransactionStatusDate = isEdit ? model.Audit.ModificationDate : model.Audit.CreationDate;
                     x.TransactionStatus = 1; // Approved
                 });
             }

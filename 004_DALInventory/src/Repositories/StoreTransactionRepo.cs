@@ -165,12 +165,13 @@ namespace DAL.Inventory.Repositories
             }
 
             #region SyncJournal
-            // Unlike Edit, the journal swap here does not check that newEntity brings any sync
-            // records; it is governed only by the synced flag.
+            // Unlike Edit, the stored sync records are removed even when newEntity brings none;
+            // the swap is governed only by the synced flag.
             if (_context.SyncJournals.Where(p => p.StoreTransactionMasterCode == entity.MasterRequestCode).All(p => !p.IsSynced))
             {
                 _context.SyncJournals.RemoveRange(entity.SyncJournals);
-                _context.SyncJournals.AddRange(newEntity.SyncJournals);
+                if (newEntity.SyncJournals != null)
+                    _context.SyncJournals.AddRange(newEntity.SyncJournals);
             }
             #endregion
         }
