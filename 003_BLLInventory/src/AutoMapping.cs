@@ -162,10 +162,11 @@ namespace BLL.Inventory
 
             #region Stocktaking
             // StoreName is the store's name in the request's language, as the stocktaking service
-            // also sets it.
+            // also sets it. It is for display only; on save the count keeps just StoreCode.
             CreateMap<StocktakingMaster, StocktakingMasterDto>()
                 .ForMember(d => d.StoreName, o => o.MapFrom(s => s.Store == null ? null : (IsArabic ? s.Store.Arabic_Name : s.Store.Name)))
-                .ReverseMap();
+                .ReverseMap()
+                .ForMember(d => d.Store, o => o.Ignore());
             CreateMap<StocktakingDetail, StocktakingDetailDto>().ReverseMap();
             #endregion
 

@@ -100,7 +100,7 @@ namespace BLL.Inventory.AppServices
         /// </summary>
         void GenerateStoreTransactions(StocktakingMaster entity)
         {
-            // Difference = book - actual, so book 10 and counted 7 gives 3: Indicator 1, Quantity
+            // Difference = book - actual, so book 10 and counted 7 gives 3: Indicator -1, Quantity
             // 3.
             var negativestores=  entity.StocktakingDetails.Where(p => (p.Difference > 0)).Select(p => new StoreTransactionDetail
             {
@@ -109,7 +109,7 @@ namespace BLL.Inventory.AppServices
                 TransactionStatusDate = entity.Audit.CreationDate,
                 TransactionStatus=1,
                 ExpireDate= p.ExpireDate,
-                Indicator = p.Difference > 0 ? 1 : -1,
+                Indicator = p.Difference > 0 ? -1 : 1,
                 ItemCode = p.ItemCode,
                 UnitCode = p.UnitCode,
                 Quantity = p.Difference < 0 ? p.Difference * -1 : p.Difference,
@@ -138,7 +138,7 @@ namespace BLL.Inventory.AppServices
                 });
             }
 
-            // Book 5 and counted 8 gives Difference -3: Indicator -1, Quantity 3; Quantity is
+            // Book 5 and counted 8 gives Difference -3: Indicator 1, Quantity 3; Quantity is
             // always positive and Indicator carries the direction.
             var positivestores = entity.StocktakingDetails.Where(p => p.Difference < 0).Select(p => new StoreTransactionDetail
             {
@@ -147,7 +147,7 @@ namespace BLL.Inventory.AppServices
                 TransactionStatusDate = entity.Audit.CreationDate,
                 TransactionStatus = 1,
                 ExpireDate = p.ExpireDate,
-                Indicator = p.Difference > 0 ? 1 : -1,
+                Indicator = p.Difference > 0 ? -1 : 1,
                 ItemCode = p.ItemCode,
                 UnitCode = p.UnitCode,
                 Quantity = p.Difference < 0 ? p.Difference * -1 : p.Difference,

@@ -35,11 +35,11 @@ namespace DAL.Inventory.Repositories
         }
         public StocktakingMaster GetById(int id)
         {
-            // Single throws when no record has this code, so callers must pass an existing id.
+            // Null when no record has this code.
             return _context.StocktakingMasters
                 .Include(x => x.Store)
                 .Include(x => x.StocktakingDetails)
-                .Single(x => x.StocktakingMasterCode == id);
+                .FirstOrDefault(x => x.StocktakingMasterCode == id);
         }
         /// <summary>
         /// Book stock per item, expiry date and unit in the store up to and including the
@@ -110,7 +110,7 @@ namespace DAL.Inventory.Repositories
                 .ThenBy(x => x.ExpireDate)
                 .ThenBy(x => x.UnitCode)
                 .ToList()
-                .GroupBy(x => new { x.ItemCode, x.UnitCode, ExpireDate = x.ExpireDate.GetValueOrDefault() })
+                .GroupBy(x => new { x.ItemCode, x.UnitCode, x.ExpireDate })
                 .Select(x => new StocktakingDetail
                 {
                     ItemCode = x.Key.ItemCode,
