@@ -104,8 +104,17 @@ namespace BLL.Inventory
             CreateMap<ItemType, ItemTypeDto>().ReverseMap();
             CreateMap<ItemUnit, ItemUnitDto>().ReverseMap();
 
-            CreateMap<ItemCard, ItemCardDto>().ReverseMap();
-            CreateMap<ItemCardUnit, ItemCardUnitDto>().ReverseMap();
+            // The nature item, category, group, type and unit are the lookups' shapes, for display
+            // only; on save the card and its units keep just their codes.
+            CreateMap<ItemCard, ItemCardDto>()
+                .ReverseMap()
+                .ForMember(d => d.NatureItem, o => o.Ignore())
+                .ForMember(d => d.ItemCategory, o => o.Ignore())
+                .ForMember(d => d.ItemGroup, o => o.Ignore())
+                .ForMember(d => d.ItemType, o => o.Ignore());
+            CreateMap<ItemCardUnit, ItemCardUnitDto>()
+                .ReverseMap()
+                .ForMember(d => d.ItemUnit, o => o.Ignore());
             CreateMap<ItemCardUnitBarCode, ItemCardUnitBarCodeDto>().ReverseMap();
             CreateMap<ItemCardAlternative, ItemCardAlternativeDto>().ReverseMap();
 
@@ -171,7 +180,13 @@ namespace BLL.Inventory
 
             #region Purchases
             CreateMap<PurchasesQuotation, PurchasesQuotationDto>().ReverseMap();
-            CreateMap<PurchasesQuotationDetail, PurchasesQuotationDetailDto>().ReverseMap();
+            // A line's card, unit and quotation are for display only; on save the line keeps just
+            // their codes. The same holds for order lines.
+            CreateMap<PurchasesQuotationDetail, PurchasesQuotationDetailDto>()
+                .ReverseMap()
+                .ForMember(d => d.ItemCard, o => o.Ignore())
+                .ForMember(d => d.ItemUnit, o => o.Ignore())
+                .ForMember(d => d.PurchasesQuotation, o => o.Ignore());
 
             // The compared line's supplier is the supplier of its quotation (the repository
             // includes PurchasesQuotation.Supplier for this). IsBest and IsSelected are set later.
@@ -182,7 +197,11 @@ namespace BLL.Inventory
                 .ForMember(d => d.IsSelected, o => o.Ignore());
 
             CreateMap<PurchasesOrder, PurchasesOrderDto>().ReverseMap();
-            CreateMap<PurchasesOrderDetail, PurchasesOrderDetailDto>().ReverseMap();
+            CreateMap<PurchasesOrderDetail, PurchasesOrderDetailDto>()
+                .ReverseMap()
+                .ForMember(d => d.ItemCard, o => o.Ignore())
+                .ForMember(d => d.ItemUnit, o => o.Ignore())
+                .ForMember(d => d.PurchasesOrder, o => o.Ignore());
 
             // A selected quotation line becomes an order line: item, unit, quantity and prices
             // carry over by name; the order's code and the line status are set by the order
