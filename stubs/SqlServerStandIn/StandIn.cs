@@ -103,7 +103,7 @@ namespace SqlServerStandIn
                     // The seed SQL of the migrations, less what only SQL Server knows.
                     var seed = Migrations.Inventory.InsertQuery.GetInsertQueryForAccountChart().Split(Environment.NewLine)
                         .Where(line => !line.StartsWith("SET IDENTITY_INSERT"))
-                        .Select(line => line.Replace("[Acc].", string.Empty).Replace("GETDATE()", "CURRENT_TIMESTAMP").Replace(" N'", " '"));
+                        .Select(line => line.Replace("[Acc].", string.Empty).Replace("GETDATE()", "CURRENT_TIMESTAMP"));
                     context.Database.ExecuteSqlRaw(string.Join(";" + Environment.NewLine, seed));
                 }
                 finally
