@@ -19,14 +19,15 @@ namespace Backend.Tests
 
         protected InventoryTest(ApiHost host) : base(host) { }
 
-        protected TResult Call<TService, TResult>(Func<TService, TResult> call) where TService : ILogData
+        protected TResult Call<TService, TResult>(Func<TService, TResult> call)
         {
             ConnectionManager.dbName = Database;
             ConnectionManager.logDbName = Database + "Log";
             ConnectionManager.SetAppConnectionString();
             using var scope = Host.Services.CreateScope();
             var service = scope.ServiceProvider.GetRequiredService<TService>();
-            service.LogData = LogData.CreateLogData("127.0.0.1", 7, 3, "tester", false);
+            if (service is ILogData logged)
+                logged.LogData = LogData.CreateLogData("127.0.0.1", 7, 3, "tester", false);
             return call(service);
         }
 
