@@ -178,9 +178,10 @@ namespace BLL.Inventory.AppServices
             }
             else
             {
-                // The id argument, not the model, decides which record is edited, but
-                // ValidateBeforeEditing reads model.ItemCardCode.
+                // The id argument, not the model, decides which record is edited, and
+                // ValidateBeforeEditing reads model.ItemCardCode, so the model carries it too.
                 itemCardEntity.ItemCardCode = id;
+                model.ItemCardCode = id;
                 ValidateBeforeEditing(model);
                 _unitOfWork.ItemCardRepo.Edit(itemCardEntity); 
             }
