@@ -62,9 +62,9 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public async Task Working_by_multiple_currencies_books_lines_in_currency_0_at_their_own_amounts()
+        public async Task Working_by_a_single_currency_books_lines_in_currency_0_at_their_own_amounts()
         {
-            Host.Sql("dbo", "INSERT OR REPLACE INTO ConfigParameter VALUES ('WorkByMultiCurrencies', 'true')");
+            Host.Sql("dbo", "INSERT OR REPLACE INTO ConfigParameter VALUES ('WorkByMultiCurrencies', 'false')");
             try
             {
                 await Chart();

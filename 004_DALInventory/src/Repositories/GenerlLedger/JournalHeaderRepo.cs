@@ -102,10 +102,10 @@ namespace DAL.Inventory.Repositories.GenerlLedger
         /// </summary>
         public void Add(JournalHeader entity)
         {
-            // When WorkByMultiCurrencies is true, every line is forced to currency 0, and its
+            // When WorkByMultiCurrencies is false, every line is forced to currency 0, and its
             // equivalent amounts copy the raw amounts. For example, Debit 100 gives EqDebit 100.
             var exchangeRateMode = _context.GetDynamicResult(@"SELECT [ConfigValue] FROM [dbo].[ConfigParameter] WHERE [ConfigKey]='WorkByMultiCurrencies'").FirstOrDefault();
-            if (exchangeRateMode != null && Convert.ToBoolean(exchangeRateMode.ConfigValue))
+            if (exchangeRateMode != null && !Convert.ToBoolean(exchangeRateMode.ConfigValue))
             {
                 entity.JournalFooters.ToList().ForEach(p =>
                 {
