@@ -161,7 +161,7 @@ namespace DAL.Inventory.Repositories
         }
         public int GetDefaultItemUnitByCard(int itemCardCode)
         {
-            return _context.ItemCardUnit.FirstOrDefault(p => p.ItemCardCode == itemCardCode && p.IsDefault).ItemUnitCode;
+            return _context.ItemCardUnit.Where(p => p.ItemCardCode == itemCardCode && p.IsDefault).Select(p => p.ItemUnitCode).FirstOrDefault();
         }
 
         public ItemCardUnitBarCode GetItemCardUnitByBarCode(string barCode)
