@@ -86,8 +86,8 @@ namespace Backend.Tests
             return type;
         }
 
-        /// <summary>A store transaction of one line in the card's default unit, against the store's account.</summary>
-        protected StoreTransactionMasterDto Transaction(TransactionTypeDto type, StoreDto store, ItemCardDto card, double quantity, double unitPrice, DateTime? expireDate = null)
+        /// <summary>A store transaction of one line in the card's default unit (or the unit at the given index), against the store's account.</summary>
+        protected StoreTransactionMasterDto Transaction(TransactionTypeDto type, StoreDto store, ItemCardDto card, double quantity, double unitPrice, DateTime? expireDate = null, int unit = 0)
         {
             var transaction = new StoreTransactionMasterDto
             {
@@ -95,7 +95,7 @@ namespace Backend.Tests
                 Audit = Audit(),
                 StoreTransactionDetails = new List<StoreTransactionDetailDto>
                 {
-                    new StoreTransactionDetailDto { StoreCode = store.StoreCode.Value, ItemCode = card.ItemCardCode.Value, UnitCode = card.ItemCardUnit[0].ItemUnitCode, Quantity = quantity, UnitPrice = unitPrice, ExpireDate = expireDate }
+                    new StoreTransactionDetailDto { StoreCode = store.StoreCode.Value, ItemCode = card.ItemCardCode.Value, UnitCode = card.ItemCardUnit[unit].ItemUnitCode, Quantity = quantity, UnitPrice = unitPrice, ExpireDate = expireDate }
                 }
             };
             Call<IStoreTransactionAppService, int>(s => s.Save(transaction));

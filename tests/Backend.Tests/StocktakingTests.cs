@@ -23,6 +23,9 @@ namespace Backend.Tests
             var overItem = Card("2", "B2");
             Transaction(add, store, shortItem, 10, 2);
             Transaction(add, store, overItem, 5, 2);
+            var boxedItem = Card("3", "B3");
+            Transaction(add, store, boxedItem, 12, 1);
+            Transaction(add, store, boxedItem, 1, 12, unit: 1); // a box of 12: the same balance in the other unit
 
             Call<IStocktakingAppService, int>(s => s.Save(new StocktakingMasterDto
             {
@@ -35,7 +38,7 @@ namespace Backend.Tests
             }));
 
             var books = Call<IStocktakingAppService, List<StocktakingDetailDto>>(s => s.GetItems(store.StoreCode.Value, Today, null, null, null, null));
-            Assert.Equal(new[] { 7.0, 8.0 }, books.OrderBy(b => b.ItemCode).Select(b => b.BookBalance));
+            Assert.Equal(new[] { 7.0, 8.0, 24.0 }, books.OrderBy(b => b.ItemCode).Select(b => b.BookBalance));
         }
 
         [Fact]

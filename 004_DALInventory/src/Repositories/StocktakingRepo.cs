@@ -105,7 +105,7 @@ namespace DAL.Inventory.Repositories
                 });
 
             //اجماع
-            return balancesWithDefaultUnit.Union(balancesWithNonDefaultUnit)
+            return balancesWithDefaultUnit.Concat(balancesWithNonDefaultUnit)
                 .OrderBy(x => x.ItemCode)
                 .ThenBy(x => x.ExpireDate)
                 .ThenBy(x => x.UnitCode)
