@@ -60,10 +60,12 @@ namespace Migrations.Inventory.Migrations
         }
 
         /// <summary>
-        /// Reverses only the column addition.
+        /// Removes the two seeded transaction types and reverses the column addition.
         /// </summary>
         protected override void Down(MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.Sql(@"DELETE FROM [Inv].[TransactionType] WHERE [TransactionTypeCode] IN (6, 7)");
+
             migrationBuilder.DropColumn(
                 name: "ExpireDate",
                 schema: "Inv",
