@@ -44,22 +44,29 @@ namespace Migrations.Inventory.Migrations
                 schema: "Inv",
                 table: "Supplier");
 
-            // Dropping the column discards every contact row's link to its supplier; nothing
-            // copies those values into the new columns.
+            // The old ids are kept in temporary columns so the contact links can be copied to the
+            // new columns below.
+            migrationBuilder.Sql("ALTER TABLE [Inv].[Supplier] ADD [OldSupplierId] int NULL");
+            migrationBuilder.Sql("UPDATE [Inv].[Supplier] SET [OldSupplierId] = [SupplierId]");
+            migrationBuilder.Sql("ALTER TABLE [Inv].[SupplierContactData] ADD [OldSupplierId] int NULL");
+            migrationBuilder.Sql("UPDATE [Inv].[SupplierContactData] SET [OldSupplierId] = [SupplierId]");
+
+            // Dropping the column removes each contact row's old link; the temporary copy above
+            // is used to rebuild it in the new columns.
             migrationBuilder.DropColumn(
                 name: "SupplierId",
                 schema: "Inv",
                 table: "SupplierContactData");
 
-            // Dropping the old identity column discards the existing supplier ids, so the old
-            // links cannot be rebuilt from data left in the table.
+            // Dropping the old identity column discards the existing supplier ids; the old links
+            // are rebuilt from the temporary copies.
             migrationBuilder.DropColumn(
                 name: "SupplierId",
                 schema: "Inv",
                 table: "Supplier");
 
-            // Existing contact rows all get 0 here, and this column is not tied to Supplier by any
-            // foreign key, so 0 is never checked against a real supplier.
+            // Existing contact rows get 0 here until the copy below, and this column is not tied
+            // to Supplier by any foreign key, so 0 is never checked against a real supplier.
             migrationBuilder.AddColumn<int>(
                 name: "SupplierCode",
                 schema: "Inv",
@@ -68,7 +75,7 @@ namespace Migrations.Inventory.Migrations
                 defaultValue: 0);
 
             // This nullable column is the one that actually carries the foreign key; existing rows
-            // start as null, meaning no supplier.
+            // start as null and are filled by the copy below; null means no supplier.
             migrationBuilder.AddColumn<int>(
                 name: "SupplierCode1",
                 schema: "Inv",
@@ -85,6 +92,10 @@ namespace Migrations.Inventory.Migrations
                 nullable: false,
                 defaultValue: 0)
                 .Annotation("SqlServer:Identity", "1, 1");
+
+            migrationBuilder.Sql("UPDATE c SET c.[SupplierCode] = s.[SupplierCode], c.[SupplierCode1] = s.[SupplierCode] FROM [Inv].[SupplierContactData] c INNER JOIN [Inv].[Supplier] s ON s.[OldSupplierId] = c.[OldSupplierId]");
+            migrationBuilder.Sql("ALTER TABLE [Inv].[SupplierContactData] DROP COLUMN [OldSupplierId]");
+            migrationBuilder.Sql("ALTER TABLE [Inv].[Supplier] DROP COLUMN [OldSupplierId]");
 
             // The key must exist before the foreign key below, since a foreign key needs a primary
             // or unique key on the principal column.
@@ -138,8 +149,13 @@ namespace Migrations.Inventory.Migrations
                 schema: "Inv",
                 table: "Supplier");
 
-            // Dropping these columns loses all contact-to-supplier links set since Up; the
-            // SupplierId columns added below start at 0 for every contact row.
+            migrationBuilder.Sql("ALTER TABLE [Inv].[Supplier] ADD [OldSupplierCode] int NULL");
+            migrationBuilder.Sql("UPDATE [Inv].[Supplier] SET [OldSupplierCode] = [SupplierCode]");
+            migrationBuilder.Sql("ALTER TABLE [Inv].[SupplierContactData] ADD [OldSupplierCode] int NULL");
+            migrationBuilder.Sql("UPDATE [Inv].[SupplierContactData] SET [OldSupplierCode] = [SupplierCode1]");
+
+            // Dropping these columns removes the contact-to-supplier links; the temporary copies
+            // above are used to set the SupplierId columns added below.
             migrationBuilder.DropColumn(
                 name: "SupplierCode",
                 schema: "Inv",
@@ -155,9 +171,8 @@ namespace Migrations.Inventory.Migrations
                 schema: "Inv",
                 table: "Supplier");
 
-            // Every existing contact row gets 0; the foreign key added at the end needs a supplier
-            // with SupplierId 0 to exist, and identity seeded at 1 never produces one, so this
-            // step fails whenever the table has rows.
+            // Every existing contact row gets 0 until the copy below sets it from its linked
+            // supplier; a contact with no supplier keeps 0, which the foreign key rejects.
             migrationBuilder.AddColumn<int>(
                 name: "SupplierId",
                 schema: "Inv",
@@ -176,6 +191,10 @@ namespace Migrations.Inventory.Migrations
                 nullable: false,
                 defaultValue: 0)
                 .Annotation("SqlServer:Identity", "1, 1");
+
+            migrationBuilder.Sql("UPDATE c SET c.[SupplierId] = s.[SupplierId] FROM [Inv].[SupplierContactData] c INNER JOIN [Inv].[Supplier] s ON s.[OldSupplierCode] = c.[OldSupplierCode]");
+            migrationBuilder.Sql("ALTER TABLE [Inv].[SupplierContactData] DROP COLUMN [OldSupplierCode]");
+            migrationBuilder.Sql("ALTER TABLE [Inv].[Supplier] DROP COLUMN [OldSupplierCode]");
 
             migrationBuilder.AddPrimaryKey(
                 name: "PK_Supplier",
