@@ -14,9 +14,9 @@ namespace Models.Inventory.GenerlLedger
         {
             // The credits 60 and 40 give 100, which must equal the summed EqDebit, and a total of
             // 0 fails NotEmpty.
-            RuleFor(x => x.JournalFooters.Sum(y=>y.EqCredit)).NotNull().NotEmpty().Equal(x => x.JournalFooters.Sum(y=>y.EqDebit)).WithMessage(GenerlLedgerCommonRes.JournalEntryNotBalanced);
-            // The doubles are compared exactly, so a gap from rounding fails the check.
-            RuleFor(x => x.EqTotalCredit).NotNull().NotEmpty().Equal(x => x.EqTotalDebit).WithMessage(GenerlLedgerCommonRes.JournalEntryNotBalanced);
+            RuleFor(x => System.Convert.ToDecimal(x.JournalFooters.Sum(y=>y.EqCredit))).NotNull().NotEmpty().Equal(x => System.Convert.ToDecimal(x.JournalFooters.Sum(y=>y.EqDebit))).WithMessage(GenerlLedgerCommonRes.JournalEntryNotBalanced);
+            // The doubles are compared as decimals, so a gap from rounding does not fail the check.
+            RuleFor(x => System.Convert.ToDecimal(x.EqTotalCredit)).NotNull().NotEmpty().Equal(x => System.Convert.ToDecimal(x.EqTotalDebit)).WithMessage(GenerlLedgerCommonRes.JournalEntryNotBalanced);
 
         }
     }
