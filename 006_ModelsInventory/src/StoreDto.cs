@@ -59,8 +59,8 @@ namespace Models.Inventory
             RuleFor(x => x.Arabic_Name).NotNull().NotEmpty().WithMessage(InventoryCommonRes.Arabic_NameRequired).
                Length(0, 250).WithMessage(InventoryCommonRes.Arabic_NameExceededMaxLength);
 
-            // CostCenterCode is a non-nullable int, so NotNull always passes and 0 is accepted.
-            RuleFor(x => x.CostCenterCode).NotNull().WithMessage(InventoryCommonRes.MsgCostCenterRequired);
+            // CostCenterCode is a non-nullable int, so NotEmpty is used to reject the default of 0.
+            RuleFor(x => x.CostCenterCode).NotEmpty().WithMessage(InventoryCommonRes.MsgCostCenterRequired);
                
         }
     }
