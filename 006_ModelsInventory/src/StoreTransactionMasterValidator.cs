@@ -14,9 +14,9 @@ namespace Models.Inventory
         public StoreTransactionMasterValidator()
         {
 
-            // Any() is called directly on StoreTransactionDetails, so the list must be set before
-            // validating.
-            RuleFor(x => x.StoreTransactionDetails.Any()).Equal(true).WithMessage(InventoryCommonRes.StoreTransactionDetailsRequired);
+            // Any() is called on StoreTransactionDetails only when the list is set; a missing list
+            // fails this rule too.
+            RuleFor(x => x.StoreTransactionDetails != null && x.StoreTransactionDetails.Any()).Equal(true).WithMessage(InventoryCommonRes.StoreTransactionDetailsRequired);
 
             // The int fields cannot be null, so GreaterThan(0) is the check that rejects 0.
             RuleFor(x => x.StoreTransactionMasterSerial).NotNull().GreaterThan(0).WithMessage(InventoryCommonRes.StoreTransactionMasterSerialRequired);
