@@ -89,11 +89,11 @@ namespace Backend.Tests
 
         protected string Database { get; }
 
-        protected async Task<(int Status, JsonElement Body)> Send(HttpMethod method, string url, object body = null, string culture = null)
+        protected async Task<(int Status, JsonElement Body)> Send(HttpMethod method, string url, object body = null, string culture = null, string database = null)
         {
             var request = new HttpRequestMessage(method, "api/" + url);
-            request.Headers.Add("dbName", Database);
-            request.Headers.Add("logDbName", Database + "Log");
+            request.Headers.Add("dbName", database ?? Database);
+            request.Headers.Add("logDbName", (database ?? Database) + "Log");
             request.Headers.Add("ActionBy", "7");
             request.Headers.Add("MenuCode", "3");
             request.Headers.Add("WinUserName", "tester");

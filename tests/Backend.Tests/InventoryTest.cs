@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using BLL.Inventory._IAppServices;
 using DAL.Inventory;
 using DAL.Inventory.ApplicationContext;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Models.Inventory;
 using Xunit;
@@ -21,6 +22,7 @@ namespace Backend.Tests
 
         protected TResult Call<TService, TResult>(Func<TService, TResult> call)
         {
+            ConnectionManager.dbServer = Host.Configuration.GetValue<string>("ConnectionData:ServerName");
             ConnectionManager.dbName = Database;
             ConnectionManager.logDbName = Database + "Log";
             ConnectionManager.SetAppConnectionString();

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Threading.Tasks;
 using SqlServerStandIn;
 using Xunit;
@@ -22,6 +23,22 @@ namespace Backend.Tests
             Assert.True(File.Exists(StandIn.FileOf(Database)));
             var (_, statuses) = await Get("GenerlLedger/AccountsChart/GetCostCenterStatus");
             Assert.Equal(4, statuses.GetArrayLength());
+        }
+
+        [Fact]
+        public async Task Concurrent_requests_each_write_to_the_database_their_headers_name()
+        {
+            var databases = new[] { Database, Database + "Other" };
+            foreach (var database in databases)
+                await Send(HttpMethod.Get, "GenerlLedger/AccountsChart", database: database);
+
+            await Task.WhenAll(Enumerable.Range(1, 40).Select(i => Send(HttpMethod.Post, "GenerlLedger/AccountsChart", new
+            {
+                accountsChartCode = 0, serialNo = i.ToString(), name = databases[i % 2], arabic_Name = databases[i % 2], followListCode = 1, costCenterStatusCode = 1, isVisible = true, isMain = false
+            }, database: databases[i % 2])));
+
+            foreach (var database in databases)
+                Assert.Equal(new object[] { database }, Host.Sql(database, "SELECT DISTINCT Name FROM AccountsChart"));
         }
 
         [Fact]

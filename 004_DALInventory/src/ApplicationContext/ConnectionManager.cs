@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Microsoft.EntityFrameworkCore;
 using SharedKernel.Global;
 
@@ -6,12 +7,17 @@ namespace DAL.Inventory.ApplicationContext
 {
     public class ConnectionManager
     {
-        public static string dbServer;
-        public static string dbName;
-        public static string logDbName;
+        // Each request sets these from its own headers, so each async flow keeps its own values:
+        // two requests at once never read each other's database.
+        private static readonly AsyncLocal<string> _dbServer = new AsyncLocal<string>(), _dbName = new AsyncLocal<string>(), _logDbName = new AsyncLocal<string>();
+        private static readonly AsyncLocal<string> _branchConnectionString = new AsyncLocal<string>(), _branchLogConnectionString = new AsyncLocal<string>();
 
-        public static string BranchConnectionString { get; set; }
-        public static string BranchLogConnectionString { get; set; }
+        public static string dbServer { get => _dbServer.Value; set => _dbServer.Value = value; }
+        public static string dbName { get => _dbName.Value; set => _dbName.Value = value; }
+        public static string logDbName { get => _logDbName.Value; set => _logDbName.Value = value; }
+
+        public static string BranchConnectionString { get => _branchConnectionString.Value; set => _branchConnectionString.Value = value; }
+        public static string BranchLogConnectionString { get => _branchLogConnectionString.Value; set => _branchLogConnectionString.Value = value; }
 
         /// <summary>
         /// Applies the database provider for a connection string to an options builder: SQL Server
