@@ -78,6 +78,10 @@ namespace BLL.Inventory.AppServices.GenerlLedger
             // checks pass.
             var converted = _mapper.Map<AccountsChartDto, AccountsChart>(model);
 
+            // The id argument, not the model, decides which record is edited, and the checks below
+            // read model.AccountsChartCode, so the model carries it too.
+            if (id != 0)
+                model.AccountsChartCode = id;
             //validate before save (add-edit)
             ValidateAccountChart(model);
             // Rejects a model whose AccountsChartCode is null, so a save only gets past this point
