@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    /// <summary>I5: stores, their levels, and the stores each user may use.</summary>
+    /// <summary>Stores, their levels, and the stores each user may use.</summary>
     [Collection("api")]
     public class StoreTests : InventoryTest
     {

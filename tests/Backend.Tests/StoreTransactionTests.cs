@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    /// <summary>I8: store transactions, their approval, balances, costs and expiry dates.</summary>
+    /// <summary>Store transactions, their approval, balances, costs and expiry dates.</summary>
     [Collection("api")]
     public class StoreTransactionTests : InventoryTest
     {

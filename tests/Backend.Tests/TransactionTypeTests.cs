@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Backend.Tests
 {
-    /// <summary>I7: transaction types and the types each user may use.</summary>
+    /// <summary>Transaction types and the types each user may use.</summary>
     [Collection("api")]
     public class TransactionTypeTests : InventoryTest
     {
