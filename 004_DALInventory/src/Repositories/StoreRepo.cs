@@ -96,9 +96,9 @@ namespace DAL.Inventory.Repositories
             {
                 // Round-trips the dynamic rows through JSON so they can be read as Store objects.
                 // This depends on the column names matching Store's property names.
-                var fgfg = JsonSerializer.Serialize(GetStoreLevelsStoreProcedure(entity.StoreCode));
-                var arrs = JsonSerializer.Deserialize<List<Store>>(fgfg);
-                foreach (var c in arrs)
+                var json = JsonSerializer.Serialize(GetStoreLevelsStoreProcedure(entity.StoreCode));
+                var stores = JsonSerializer.Deserialize<List<Store>>(json);
+                foreach (var c in stores)
                 {
                     var b = _context.Store.Find(c.StoreCode);
                     _context.Store.Remove(b);
