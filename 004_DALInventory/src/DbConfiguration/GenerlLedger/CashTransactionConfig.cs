@@ -34,7 +34,7 @@ namespace DAL.Inventory.DbConfiguration.GenerlLedger
 
             builder.Property(c => c.CurrencyCode).IsRequired();
 
-            builder.Property(c => c.CheckNO).IsRequired(false).HasMaxLength((int)PropertiesLengthFields._200_);
+            builder.Property(c => c.CheckNO).IsRequired(false).HasMaxLength(PropertiesLengthFields._200_);
 
             builder.Property(c => c.CheckDueDate).IsRequired(false)
                 .HasColumnType("date");
@@ -59,7 +59,7 @@ namespace DAL.Inventory.DbConfiguration.GenerlLedger
 
             builder.Property(c => c.AccountsChartCodeC).IsRequired(false);
 
-            builder.Property(c => c.Notes).IsRequired().HasMaxLength((int)PropertiesLengthFields._500_);
+            builder.Property(c => c.Notes).IsRequired().HasMaxLength(PropertiesLengthFields._500_);
 
             builder.Property(c => c.PostingDate).IsRequired(false).HasColumnType("datetime");
 

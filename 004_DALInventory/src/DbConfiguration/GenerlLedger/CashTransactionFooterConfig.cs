@@ -23,7 +23,7 @@ namespace DAL.Inventory.DbConfiguration.GenerlLedger
 
             builder.Property(c => c.AccountsChartCode).IsRequired();
 
-            builder.Property(c => c.Notes).IsRequired().HasMaxLength((int)PropertiesLengthFields._500_);
+            builder.Property(c => c.Notes).IsRequired().HasMaxLength(PropertiesLengthFields._500_);
 
             // Restrict means a transaction with lines cannot be deleted until its lines are
             // removed first.
