@@ -79,7 +79,6 @@ namespace BLL.Inventory.AppServices
         /// </summary>
         void ReviewItemsBalance(StocktakingMaster entity)
         {
-         // StoreCode is cast to int, so a null StoreCode throws here.
          var items= GetItems(entity.StoreCode, entity.StocktakingDate, null, null, null, null);
          entity.StocktakingDetails = entity.StocktakingDetails.ToList().Join(items, ent => new { ent.ItemCode, ent.ExpireDate }, book => new { book.ItemCode, book.ExpireDate },
            (ent, book) => new StocktakingDetail
