@@ -91,9 +91,10 @@ namespace Backend.Tests
 
         protected async Task<(int Status, JsonElement Body)> Send(HttpMethod method, string url, object body = null, string culture = null, string database = null)
         {
+            database ??= Database;
             var request = new HttpRequestMessage(method, "api/" + url);
-            request.Headers.Add("dbName", database ?? Database);
-            request.Headers.Add("logDbName", (database ?? Database) + "Log");
+            request.Headers.Add("dbName", database);
+            request.Headers.Add("logDbName", database + "Log");
             request.Headers.Add("ActionBy", "7");
             request.Headers.Add("MenuCode", "3");
             request.Headers.Add("WinUserName", "tester");
