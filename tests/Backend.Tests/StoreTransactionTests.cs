@@ -56,13 +56,13 @@ namespace Backend.Tests
         {
             var card = Card();
             var store = Store();
-            Transaction(TransactionType(1, "Receipt"), store, card, 57, 2);
+            Transaction(TransactionType(1, "Receipt"), store, card, 40, 2);
             var issue = Pending(TransactionType(2, "Issue"), store, card, 40, 2);
 
             Assert.True(Sign(issue, 1) > 0);
 
             Assert.Equal(((byte)1, (int?)9), (Get(issue).TransactionStatus, Get(issue).TransactionStatusBy));
-            Assert.Equal(17, Balance(card, store, card.ItemCardUnit[0].ItemUnitCode));
+            Assert.Equal(0, Balance(card, store, card.ItemCardUnit[0].ItemUnitCode));
             var journal = Host.Sql(Database, $"SELECT LineType || ' ' || AccountCode || ' ' || Amount FROM SyncJournals WHERE StoreTransactionMasterCode = {issue.StoreTransactionMasterCode} ORDER BY LineType");
             Assert.Equal(new object[] { "C ACC-1 80.0", "D ACC-1 80.0" }, journal);
         }
