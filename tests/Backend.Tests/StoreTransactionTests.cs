@@ -68,6 +68,42 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void Synced_journals_stay_through_signing_editing_and_removing_their_transaction()
+        {
+            var card = Card();
+            var store = Store();
+            var issueType = TransactionType(2, "Issue");
+            Transaction(TransactionType(1, "Receipt"), store, card, 57, 2);
+            var edited = Pending(issueType, store, card, 20, 2);
+            var removed = Pending(issueType, store, card, 20, 2);
+            Sign(edited, 1);
+            Sign(removed, 1);
+            Host.Sql(Database, "UPDATE SyncJournals SET IsSynced = 1");
+            const string synced = "SELECT 1 FROM SyncJournals WHERE IsSynced = 1";
+
+            Sign(edited, 0);
+            Sign(removed, 0);
+            Assert.Equal(6, Host.Sql(Database, synced).Count);
+            Call<IStoreTransactionAppService, int>(s => s.Save(Get(edited), edited.StoreTransactionMasterCode.Value));
+            Call<IStoreTransactionAppService, int>(s => s.Remove(removed.StoreTransactionMasterCode.Value));
+            Assert.Equal(6, Host.Sql(Database, synced).Count);
+        }
+
+        [Fact]
+        public void An_edit_that_approves_books_its_journal_against_the_transaction()
+        {
+            var card = Card();
+            var store = Store();
+            Transaction(TransactionType(1, "Receipt"), store, card, 57, 2);
+            var issue = Pending(TransactionType(2, "Issue"), store, card, 40, 2);
+
+            Call<IStoreTransactionAppService, int>(s => s.Save(Get(issue), issue.StoreTransactionMasterCode.Value));
+
+            Assert.Equal(1, Get(issue).TransactionStatus);
+            Assert.Equal(2, Host.Sql(Database, $"SELECT 1 FROM SyncJournals WHERE StoreTransactionMasterCode = {issue.StoreTransactionMasterCode}").Count);
+        }
+
+        [Fact]
         public void Refusing_a_pending_receipt_adds_nothing()
         {
             var card = Card();

@@ -300,7 +300,7 @@ namespace BLL.Inventory.AppServices
         /// <summary>
         /// Builds one debit row ('D') and one credit row ('C') of equal amount, but only when the
         /// transaction is approved (status 1). Otherwise it returns null and leaves the entity's
-        /// SyncJournals untouched. Both rows are keyed by MasterRequestCode.
+        /// SyncJournals untouched. Both rows are keyed by the transaction's own code.
         /// </summary>
         private List<SyncJournal> GenerateSyncJournal(StoreTransactionMaster entity)
         {
@@ -313,7 +313,7 @@ namespace BLL.Inventory.AppServices
 
             var syncJournalRow1 = new SyncJournal()
             {
-                StoreTransactionMasterCode = entity.MasterRequestCode,
+                StoreTransactionMasterCode = entity.StoreTransactionMasterCode,
                 TransactionDate = entity.TransactionDate,
                 Notes = entity.DescriptionAr,
                 TransactionTypeCode = entity.TransactionTypeCode,
@@ -322,7 +322,7 @@ namespace BLL.Inventory.AppServices
             };
             var syncJournalRow2 = new SyncJournal()
             {
-                StoreTransactionMasterCode = entity.MasterRequestCode,
+                StoreTransactionMasterCode = entity.StoreTransactionMasterCode,
                 TransactionDate = entity.TransactionDate,
                 Notes = entity.DescriptionAr,
                 TransactionTypeCode = entity.TransactionTypeCode,

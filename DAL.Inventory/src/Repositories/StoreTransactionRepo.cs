@@ -120,7 +120,7 @@ namespace DAL.Inventory.Repositories
             // Sync records are replaced only while none of the matching ones is synced and the
             // edit brings at least one; once any is synced the journal is left as it is. All on an
             // empty set is true, so having no stored records does not block the replacement.
-            if (_context.SyncJournals.Where(p => p.StoreTransactionMasterCode == entity.MasterRequestCode).All(p => !p.IsSynced) && entity.SyncJournals?.Any() == true)
+            if (_context.SyncJournals.Where(p => p.StoreTransactionMasterCode == entity.StoreTransactionMasterCode).All(p => !p.IsSynced) && entity.SyncJournals?.Any() == true)
             {
                 _context.SyncJournals.RemoveRange(dbStoreTransaction.SyncJournals);
                 _context.SyncJournals.AddRange(entity.SyncJournals);
@@ -167,7 +167,7 @@ namespace DAL.Inventory.Repositories
             #region SyncJournal
             // Unlike Edit, the stored sync records are removed even when newEntity brings none;
             // the swap is governed only by the synced flag.
-            if (_context.SyncJournals.Where(p => p.StoreTransactionMasterCode == entity.MasterRequestCode).All(p => !p.IsSynced))
+            if (_context.SyncJournals.Where(p => p.StoreTransactionMasterCode == entity.StoreTransactionMasterCode).All(p => !p.IsSynced))
             {
                 _context.SyncJournals.RemoveRange(entity.SyncJournals);
                 if (newEntity.SyncJournals != null)
@@ -251,7 +251,7 @@ namespace DAL.Inventory.Repositories
         /// </summary>
         public void Remove(StoreTransactionMaster entity)
         {
-            if (_context.SyncJournals.Where(p => p.StoreTransactionMasterCode == entity.MasterRequestCode).All(p => !p.IsSynced))
+            if (_context.SyncJournals.Where(p => p.StoreTransactionMasterCode == entity.StoreTransactionMasterCode).All(p => !p.IsSynced))
             {
                 _context.SyncJournals.RemoveRange(entity.SyncJournals);
             }
