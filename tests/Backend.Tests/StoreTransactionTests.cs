@@ -150,7 +150,7 @@ namespace Backend.Tests
 
             Call<IStoreTransactionAppService, int>(s => { s.HandleOldStoreTransactions(Get(last)); return 0; });
 
-            Assert.Equal(96, Call<IStoreTransactionAppService, double>(s => s.GetItemWeightedAverageCost(Today, card.ItemCardCode.Value, store.StoreCode.Value, card.ItemCardUnit[1].ItemUnitCode)));
+            Assert.Equal(72, Call<IStoreTransactionAppService, double>(s => s.GetItemWeightedAverageCost(Today, card.ItemCardCode.Value, store.StoreCode.Value, card.ItemCardUnit[1].ItemUnitCode)));
         }
 
         [Fact]

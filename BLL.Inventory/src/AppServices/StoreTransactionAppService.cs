@@ -736,9 +736,9 @@ namespace BLL.Inventory.AppServices
 
         /// <summary>
         /// The value comes only from additions, and each line adds Quantity * UnitPrice, because
-        /// the factor cancels out. The balance counts additions and issues in default units. For
-        /// example, receipts of 10 at 5 and 10 at 7 with 5 issued give 120 / 15 = 8. When the
-        /// balance is zero, the double division gives infinity or NaN rather than throwing.
+        /// the factor cancels out. The quantity counts the same additions in default units. For
+        /// example, receipts of 10 at 5 and 10 at 7 with 5 issued give 120 / 20 = 6. When the
+        /// quantity is zero, the double division gives infinity or NaN rather than throwing.
         /// </summary>
         private double CalcItemWeightedAverageCost(DateTime transactionDate, int itemCode, int storeCode)
         {
@@ -754,12 +754,12 @@ namespace BLL.Inventory.AppServices
                 if (x.IsDefault)
                 {
                     itemValue += itemTransactionDetailsAdd.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Quantity * x.Factor * p.UnitPrice / x.Factor);
-                    itemBalance += itemTransactionDetails.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Indicator * p.Quantity);
+                    itemBalance += itemTransactionDetailsAdd.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Indicator * p.Quantity);
                 }
                 else
                 {
                     itemValue += itemTransactionDetailsAdd.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Quantity * x.Factor * p.UnitPrice / x.Factor);
-                    itemBalance += itemTransactionDetails.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Indicator * p.Quantity * x.Factor);
+                    itemBalance += itemTransactionDetailsAdd.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Indicator * p.Quantity * x.Factor);
                 }
             });
             var weightedAverageCost = itemValue / itemBalance;
