@@ -154,6 +154,32 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void An_operation_is_refused_when_any_raw_material_is_short_of_what_its_bill_needs()
+        {
+            var product = Card("5", "B5");
+            var first = Card("1", "B1");
+            var last = Card("3", "B3");
+            var store = Store();
+            Host.Sql(Database, $"UPDATE ItemCard SET NatureItemCode = 1 WHERE ItemCardCode = {last.ItemCardCode}");
+            Host.Sql(Database, "INSERT INTO Recipe (RecipeCode, Name, Arabic_Name) VALUES (1, 'Recipe', 'Recipe')");
+            Call<IBillMaterialAppService, int>(s => s.Save(new BillMaterialDto
+            {
+                SerialNo = 1, Date = Today, ItemCardCode = product.ItemCardCode.Value, ItemUnitCode = product.ItemCardUnit[0].ItemUnitCode, Quantity = 1, RecipeCode = 1, IsActive = true, Audit = Audit(),
+                BillMaterialItemContent = new List<BillMaterialItemContentDto>
+                {
+                    new BillMaterialItemContentDto { ItemCardCode = first.ItemCardCode.Value, ItemUnitCode = first.ItemCardUnit[0].ItemUnitCode, Quantity = 2 },
+                    new BillMaterialItemContentDto { ItemCardCode = last.ItemCardCode.Value, ItemUnitCode = last.ItemCardUnit[0].ItemUnitCode, Quantity = 1 }
+                }
+            }));
+            var receipt = TransactionType(1, "Receipt");
+            Transaction(receipt, store, first, 6, 2);
+            Transaction(receipt, store, last, 100, 2);
+
+            var error = Assert.Throws<CustomException>(() => Transaction(TransactionType(4, "Operation"), store, product, 5, 2));
+            Assert.Equal("Operation Balance Not Equal Operation Quantity", error.Message);
+        }
+
+        [Fact]
         public void Only_expire_dates_with_stock_left_are_available()
         {
             var card = Card(haveExpireDate: true);

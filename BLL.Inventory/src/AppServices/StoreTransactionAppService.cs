@@ -483,9 +483,9 @@ namespace BLL.Inventory.AppServices
         }
 
         /// <summary>
-        /// Only the last raw material examined decides the result, because each pass overwrites
-        /// ItemCardSerial. A non-empty result means the balance was below itemQty, which is
-        /// compared in the default units of that material.
+        /// A non-empty result means the balance of some raw material is below what the bill needs
+        /// for itemQty: its content quantity per bill quantity, in the default units of that
+        /// material.
         /// </summary>
         private string GetItemOperationBalance(DateTime? startDate, DateTime? transactionDate, int itemCode, int storeCode, double itemQty)
         {
@@ -510,7 +510,8 @@ namespace BLL.Inventory.AppServices
                         itemBalance += itemTransactionDetails.Where(p => p.UnitCode == x.ItemUnitCode).Sum(p => p.Indicator * p.Quantity * x.Factor);
                     }
                 });
-                ItemCardSerial = itemBalance < itemQty ? itemCardData.ItemCardSerial : string.Empty;
+                var requiredQty = item.Quantity * itemQty / itemRawMaterialData.Quantity * (ItemCardUnits.FirstOrDefault(x => x.ItemUnitCode == item.ItemUnitCode && !x.IsDefault)?.Factor ?? 1);
+                ItemCardSerial = itemBalance < requiredQty ? itemCardData.ItemCardSerial : ItemCardSerial;
             }
 
             return ItemCardSerial;
